@@ -1,0 +1,12 @@
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+
+
+namespace FindAFriend
+{
+    [XamlCompilation (XamlCompilationOptions.Compile)]
+    public partial class TabControlCustomResources : ResourceDictionary
+    {
+    }
+}

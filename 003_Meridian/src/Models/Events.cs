@@ -1,0 +1,43 @@
+using Meridian.Interfaces;
+
+namespace Meridian.Models
+{
+  public enum FilterContext{ Amenities, AssetList, Map };
+
+  /// <summary>
+  /// Failure causes for the user, friend and invite operations behind location sharing, passed to
+  /// FailureEventHandler.
+  /// </summary>
+  public enum LocationFailureEnum
+  {
+    UserLoginFailed,
+    UserLoadFailed,
+    UserCreationFailed,
+    NoFriendsFound,
+    ErrorGettingFriends,
+    ErrorGettingInvites,
+    InviteLoadFailed,
+    InviteCreationFailed,
+    AcceptInviteFailed,
+    FriendRemovalFailed,
+    UserUpdateFailed,
+    UserImageUpdateFailed,
+    UserDeleteFailed,
+    RevokeInvitesFailed,
+    UserNotLoggedIn
+  }
+
+  public enum FriendSharingColors { Green, Orange, Grey };
+
+  /// <summary>
+  /// JSON values are mapped through ServiceStateEnumConverter rather than the default enum name or
+  /// number handling.
+  /// </summary>
+  [Newtonsoft.Json.JsonConverter(typeof(ServiceStateEnumConverter))]
+  public enum ServiceState { Serviced, NotServiced, Serviceable, NeedsReplacement };
+
+  public delegate void UserLoadedEventHandler(object sender, UserLoadedEventArgs args);
+  public delegate void ItemsLoadedEventHandler(object sender, ItemsLoadedEventArgs args);
+
+  public delegate void FailureEventHandler(object sender, FailureEventHandlerArgs args);
+}

@@ -1,0 +1,85 @@
+using System;
+using System.Collections.ObjectModel;
+using System.Linq;
+using Shared.Models;
+using ZALVINIA.Data;
+
+namespace ZALVINIA.ViewModels
+{
+    public class EventInfoViewModel2 : EventInfoViewModel
+    {
+        /// <summary>
+        /// The base constructor runs first and starts the general info load, so both loads run at
+        /// once and the later finisher decides what EventInfoItems holds.
+        /// </summary>
+        public EventInfoViewModel2()
+        {
+            LoadAgendaData();
+        }
+
+        public EventInfoViewModel2(string prefix) : this()
+        {
+            Prefix = prefix;
+            // this() already started one agenda load, so a second one runs alongside it.
+            LoadAgendaData();
+        }
+
+        public async void LoadAgendaData()
+        {
+            IsBusy = true;
+            try
+            {
+                var data = await EventInfoDS.GetAgendaDataAsync();
+
+                bool isDraroro = false;
+                foreach (var userproperty in App.LoggedInUser)
+                {
+                    if (userproperty.Draroro == true)
+                    {
+                        isDraroro = true;
+                    }
+                }
+
+                // Clearing an existing collection keeps the instance the view is bound to; a new
+                // one is created only when none exists yet.
+                if(EventInfoItems != null)
+                    EventInfoItems.Clear();
+                else
+                    EventInfoItems = new ObservableCollection<Content>();
+
+
+                if (isDraroro == false)
+                {
+                    // A copy is iterated because data is changed inside the loop.
+                    foreach (var eventItem in data.ToList())
+                    {
+                        if (eventItem.DraroroOnly == true)
+                        {
+                            data.Remove(eventItem);
+                        }
+                        else
+                        {
+                            EventInfoItems.Add(eventItem);
+                        }
+
+                    }
+                }
+                else if (isDraroro == true)
+                {
+                    foreach (var eventItem in data.ToList())
+                    {
+                        EventInfoItems.Add(eventItem);
+
+                    }
+                }
+            }
+            catch (Exception)
+            {
+            }
+            finally
+            {
+                IsBusy = false;
+            }
+        }
+    }
+}

@@ -3,14 +3,8 @@ using Xamarin.Forms.Xaml;
 
 namespace FindAFriend
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class TabControlCustomResources : ResourceDictionary
     {
-        public TabControlCustomResources()
-        {
-            
-        }
-
         /// <summary>
         /// Looks in this dictionary first, then the application resources, so a local entry wins
         /// over an app-wide one with the same key. Returns null when neither has the key; the casts

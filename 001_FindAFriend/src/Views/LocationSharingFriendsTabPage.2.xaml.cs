@@ -10,16 +10,8 @@ using FindAFriend.Helpers;
 
 namespace FindAFriend.Views
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class LocationSharingFriendsTabPage : ContentPage
     {
-        public LocationSharingFriendsTabPage()
-        {
-            InitializeComponent();
-            // Assigned after InitializeComponent so the list view exists; this replaces any item
-            // template the XAML sets.
-            FriendsBasicListView.ItemTemplate = CreateFriendTemplate();
-        }
 
         #region ListFriend Item
 

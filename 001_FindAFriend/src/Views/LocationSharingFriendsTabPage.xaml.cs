@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
-using FindAFriend.Enums;
 using FindAFriend.Helpers;
 using FindAFriend.Models;
 using FindAFriend.Views.PopupDialogs;
@@ -12,7 +11,6 @@ using Meridian;
 using Meridian.Interfaces;
 using Meridian.Models;
 using FindAFriend.ViewModels;
-using Meridian.Views.PopupDialogs;
 using Acr.UserDialogs;
 using Xamarin.Essentials;
 using Xamarin.Forms;
@@ -42,6 +40,9 @@ namespace FindAFriend.Views
         public LocationSharingFriendsTabPage()
         {
             InitializeComponent();
+            // Assigned after InitializeComponent so the list view exists; this replaces any item
+            // template the XAML sets.
+            FriendsBasicListView.ItemTemplate = CreateFriendTemplate();
 
             Connectivity.ConnectivityChanged += ConnectivityChanged;
 

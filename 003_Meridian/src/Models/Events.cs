@@ -24,7 +24,11 @@ namespace Meridian.Models
     UserImageUpdateFailed,
     UserDeleteFailed,
     RevokeInvitesFailed,
-    UserNotLoggedIn
+    UserNotLoggedIn,
+    // Reported by the Android location-sharing manager (004) and MainActivity (007).
+    AcceptInviteFailure, CreateSharingInviteFailure, CurrentUserFailure, FailedGetFriends, FailedRevokeInvites,
+    FriendException, FriendRemovalFailure, FriendsNotFound, GetSharingInvitesFailure, NotLoggedIn,
+    PhotoUploadCancelled, TagNotFound, UploadImageFailure, UserDeletionFailure, UserRegistrationFailure, UserUpdateFailure
   }
 
   public enum FriendSharingColors { Green, Orange, Grey };
@@ -34,7 +38,7 @@ namespace Meridian.Models
   /// number handling.
   /// </summary>
   [Newtonsoft.Json.JsonConverter(typeof(ServiceStateEnumConverter))]
-  public enum ServiceState { Serviced, NotServiced, Serviceable, NeedsReplacement };
+  public enum ServiceState { Serviced, NotServiced, Serviceable, NeedsReplacement, Available, NoStatus };
 
   public delegate void UserLoadedEventHandler(object sender, UserLoadedEventArgs args);
   public delegate void ItemsLoadedEventHandler(object sender, ItemsLoadedEventArgs args);

@@ -102,6 +102,12 @@ namespace Meridian.Models
         [JsonProperty("type")]
         public String PlacemarkTypeNoSpace { get; set; }
 
+        /// <summary>
+        /// The placemark type as the map SDK reports it; the JSON "type" key fills PlacemarkTypeNoSpace.
+        /// </summary>
+        [JsonIgnore]
+        public String Type { get; set; }
+
         [JsonProperty("type_category")]
         public String TypeCategory { get; set; }
 

@@ -12,10 +12,17 @@ using Xamarin.Forms;
 using Microsoft.WindowsAzure.MobileServices.SQLiteStore;
 using SQLitePCL;
 
+// Fetched with DependencyService.Get<AzureDataService>() (AssetTag), so it is registered here.
+[assembly: Dependency(typeof(Meridian.Service.AzureDataService))]
 namespace Meridian.Service
 {
     public class AzureDataService
     {
+        /// <summary>
+        /// The sync backend the client talks to; a run or test may point it at another server.
+        /// </summary>
+        public static string SyncBackendUrl { get; set; } = "https://sync-backend.example";
+
         /// <summary>
         /// Stays null until Initialize runs; every public method except the two sync-item methods
         /// calls Initialize first.
@@ -53,7 +60,7 @@ namespace Meridian.Service
             if (MobileService?.SyncContext?.IsInitialized ?? false)
                 return; //We are already initialised
 
-            MobileService = new MobileServiceClient("https://sync-backend.example");
+            MobileService = new MobileServiceClient(SyncBackendUrl);
 
             // This line is needed by the SQLitePCLRaw library derived from
             // https://forums.xamarin.com/discussion/181535/adding-sqlite-to-pcl-project-does-not-include-for-ios

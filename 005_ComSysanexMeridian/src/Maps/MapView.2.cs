@@ -4,7 +4,6 @@ using Android.Runtime;
 using Java.Interop;
 
 namespace Com.Sysanex.Meridian.Maps {
-	[global::Android.Runtime.Register ("com/sysanex/meridian/maps/MapView", DoNotGenerateAcw=true)]
 	public partial class MapView : global::Android.Widget.FrameLayout, global::Com.Sysanex.Meridian.Location.MeridianLocationManager.ILocationUpdateListener, global::Com.Sysanex.Meridian.Maprender.IGLMapViewListener, MapControls.IMapControlsListener, global::Com.Sysanex.Meridian.Maps.Directions.Directions.IDirectionsRequestListener {
 #pragma warning disable 0169
 		/// <summary>

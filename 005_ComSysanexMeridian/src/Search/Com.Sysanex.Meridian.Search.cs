@@ -8,6 +8,8 @@ namespace Com.Sysanex.Meridian.Search
 	/// <java-name>com/sysanex/meridian/search/SearchActivity</java-name>
 	[global::Android.Runtime.Register ("com/sysanex/meridian/search/SearchActivity", DoNotGenerateAcw=true)]
 	public class SearchActivity : global::Android.Support.V4.App.FragmentActivity, global::Com.Sysanex.Meridian.Search.SearchFragment.IOnSearchResultSelectedListener {
+		[Register ("EXTRA_SEARCH_RESULT_KEY")]
+		public const string EXTRA_SEARCH_RESULT_KEY = "meridian.SearchResultKey";
 		internal static IntPtr class_ref {
 			get {
 				return _members.JniPeerType.PeerReference.Handle;

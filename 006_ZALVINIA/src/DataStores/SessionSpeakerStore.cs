@@ -52,8 +52,8 @@ namespace DataStores
 				// Sessions and speakers are queued in the same pull batch, so links are not
 				// resolved against stale tables. The store references are fetched lazily and then
 				// kept.
-				await (sessionStore ?? (sessionStore = storeManager.SessionStore)).AddPullTaskAsync(pullTasks).ConfigureAwait(false);
-				await (speakerStore ?? (speakerStore = storeManager.SpeakerStore)).AddPullTaskAsync(pullTasks).ConfigureAwait(false);
+				await (sessionStore ?? (sessionStore = (BaseReadOnlyStore<Session>)storeManager.SessionStore)).AddPullTaskAsync(pullTasks).ConfigureAwait(false);
+				await (speakerStore ?? (speakerStore = (BaseReadOnlyStore<Speaker>)storeManager.SpeakerStore)).AddPullTaskAsync(pullTasks).ConfigureAwait(false);
 				return true;
 			}
 			else return false;

@@ -23,8 +23,9 @@ using Exception = System.Exception;
 using AppInfo = Xamarin.Essentials.AppInfo;
 using ConnectionState = Microsoft.AspNet.SignalR.Client.ConnectionState;
 using Device = Xamarin.Forms.Device;
+using DataStores;
 
-namespace DataStores
+namespace ZALVINIA.DataStores
 {
 	public class StoreManager : IStoreManager
 	{
@@ -43,6 +44,11 @@ namespace DataStores
 		/// </summary>
 		public static IStoreManager Instance => instance ?? (instance = new StoreManager(true));
 		#endregion
+
+		/// <summary>
+		/// The mobile backend; the real-time client connects to its "/rtc". Read at initialization.
+		/// </summary>
+		public static string BackendUrl { get; set; } = "https://conference-backend.example/";
 
 		/// <summary>
 		/// These three caches are handed by reference to the stores created below. Clearing them
@@ -149,7 +155,7 @@ namespace DataStores
 					return;
 
 				MobileService = new MobileServiceClient(
-					"https://conference-backend.example/",
+					BackendUrl,
 					new HttpClientHandler());
 
 				// Dates are serialized as UTC. The default ISO converter is replaced in place so
@@ -301,7 +307,7 @@ namespace DataStores
 				// twice.
 				if (signalr == null)
 				{
-					signalr = new Connection("https://conference-backend.example//rtc");
+					signalr = new Connection(BackendUrl + "/rtc");
 					signalr.Received += DataReceived;
 				}
 

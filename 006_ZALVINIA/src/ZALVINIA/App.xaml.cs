@@ -20,6 +20,7 @@ using LoginShared;
 using Meridian.Events;
 using ZALVINIA.Data;
 using Acr.UserDialogs;
+using LoginResult = LoginShared.LoginResult;
 
 namespace ZALVINIA
 {

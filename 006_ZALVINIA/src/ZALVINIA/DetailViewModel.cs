@@ -17,6 +17,7 @@ using System.Threading.Tasks;
 using System.Windows.Input;
 using ZALVINIA.Data;
 using ZALVINIA.Helpers;
+using MessagingHelper = ZALVINIA.Helpers.MessagingHelper;
 using ZALVINIA.Models;
 using ZALVINIA.Resx;
 using ZALVINIA.ViewModels;

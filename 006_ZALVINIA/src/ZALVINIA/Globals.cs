@@ -14,6 +14,7 @@ using Meridian;
 using Meridian.Models;
 using Rg.Plugins.Popup.Extensions;
 using Xamarin.Essentials;
+using AppInfo = Shared.Models.AppInfo;
 using Xamarin.Forms;
 using System.Collections.ObjectModel;
 using Microsoft.AppCenter.Analytics;

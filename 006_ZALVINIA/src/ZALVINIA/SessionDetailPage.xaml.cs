@@ -24,6 +24,7 @@ namespace ZALVINIA
 
         public SessionDetailPage(DetailViewModel viewModel) {
             InitializeComponent();
+            InitializeSpeakersListTemplate();
 
             BindingContext = viewModel;
             // The view model keeps a reference back to this page.

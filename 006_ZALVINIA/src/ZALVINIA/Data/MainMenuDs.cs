@@ -9,6 +9,7 @@ using ZALVINIA.Models;
 using ZALVINIA.Resx;
 using Xamarin.Forms;
 using SendEmail = ZALVINIA.Helpers.SendEmail;
+using MenuItem = ZALVINIA.Models.MenuItem;
 
 namespace ZALVINIA.Data
 {

@@ -9,6 +9,7 @@ using System.Net.Http;
 using Xamarin.Auth;
 using Plugin.Share.Abstractions;
 using Xamarin.Essentials;
+using AppInfo = Shared.Models.AppInfo;
 using Acr.UserDialogs;
 using static Xamarin.Essentials.Permissions;
 using Xamarin.Forms.Shapes;

@@ -10,6 +10,7 @@ using Xamarin.Forms;
 using DataStores;
 using FormsToolkit;
 using ZALVINIA.Views.Navigation;
+using Entry = Microcharts.Entry;
 
 namespace ZALVINIA.ViewModels
 {
@@ -583,9 +584,9 @@ namespace ZALVINIA.ViewModels
                 SponsorsCountDec = decimal.Divide(sponsorsCount, 12);
                 PresalesCountDec = decimal.Divide(presalesCount, 12);
 
-                mdfEligabilityCount = PrizesCount[0].MdfIndex;
-                networkingIndexCount = PrizesCount[0].NetworkingIndex;
-                hybridItIndexCount = PrizesCount[0].HybridItIndex;
+                mdfEligabilityCount = (decimal)PrizesCount[0].MdfIndex;
+                networkingIndexCount = (decimal)PrizesCount[0].NetworkingIndex;
+                hybridItIndexCount = (decimal)PrizesCount[0].HybridItIndex;
 
                 // The MDF fraction always divides by 15, even when MDFTarget is 10. With 10 hours
                 // and a 10-hour target the win flag is set, but the fraction is 10 / 15 ≈ 0.67.

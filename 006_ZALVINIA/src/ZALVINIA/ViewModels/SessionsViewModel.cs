@@ -15,6 +15,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Input;
 using ZALVINIA.Helpers;
+using MessagingHelper = ZALVINIA.Helpers.MessagingHelper;
 using ZALVINIA.Resx;
 using ZALVINIA.Views;
 using ZALVINIA.Views.EntryPages;

@@ -4,6 +4,7 @@ using ZALVINIA.Data;
 using ZALVINIA.Models;
 using ZALVINIA.Resx;
 using Xamarin.Forms;
+using MenuItem = ZALVINIA.Models.MenuItem;
 
 namespace ZALVINIA.Views.Navigation
 {

@@ -30,7 +30,7 @@ namespace ZALVINIA.Views.Navigation
             InitializeComponent();
             // The panel edits the shared page view model, not a copy; the speaker argument is not
             // read, so bound edits land directly on ProfilePage.profile_vm.
-            view_model = ZALVINIA.Views.Navigation.ProfilePage.profile_vm;
+            view_model = ZALVINIA.ProfilePage.profile_vm;
             BindingContext = view_model;
 
             this.UpdateButton.Clicked += this.UpdateButton_Clicked;

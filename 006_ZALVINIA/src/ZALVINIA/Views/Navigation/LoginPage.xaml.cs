@@ -22,6 +22,7 @@ using Plugin.VersionTracking;
 using Plugin.VersionTracking.Abstractions;
 using ICredentials = LoginShared.Interfaces.ICredentials;
 using AppInfo = Shared.Models.AppInfo;
+using LoginResult = LoginShared.LoginResult;
 
 namespace ZALVINIA.Views.Navigation
 {

@@ -1,4 +1,4 @@
-using ZALVINIA.Platform;
+using Platform;
 using System;
 using ZALVINIA.Helpers;
 using Xamarin.Forms;

@@ -51,6 +51,12 @@ namespace ZALVINIA.Views.Navigation
         bool IsActive = false;
         bool IsOutofDate = false;
 
+        /// <summary>
+        /// Static, so the last sync time is shared by every instance of this page; it starts at
+        /// type load, so the first refresh comes refreshMin minutes after launch.
+        /// </summary>
+        public static DateTime LastSync = DateTime.Now;
+
         public SessionListPage()
         {
             InitializeComponent();
@@ -58,6 +64,7 @@ namespace ZALVINIA.Views.Navigation
             // Get references to a ViewModel, then reference the same ViewModel from the BindingContext property:
             sessionsViewModel = new SessionsViewModel(Navigation);
             BindingContext = sessionsViewModel;
+            SessionList.ItemTemplate = new DataTemplate(LoadDataTemplate);
 
             LoadingLabel.Text = AppResources.UpdatingSchedule;
 

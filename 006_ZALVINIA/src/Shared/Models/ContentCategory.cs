@@ -1,0 +1,11 @@
+namespace Shared.Models
+{
+	/// <summary>
+	/// Content.Category as stored by the server: the event info tabs.
+	/// </summary>
+	public enum ContentCategory : byte
+	{
+		generalInfo = 0,
+		agenda = 1
+	}
+}

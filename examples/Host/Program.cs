@@ -1,0 +1,65 @@
+// The Android head's part of the start (007 MainActivity.OnCreate, after its Grial licence check),
+// and no more: Forms.Init, the settings pointed at the stand-in server, LoadApplication(new App())
+// and the start lifecycle, on the headless platform. It prints each page as it is shown or pushed,
+// and each alert; each input line answers the oldest open alert ("y"/"n", a button's number or text,
+// a prompt's text; an empty line cancels). It runs until its standard input ends.
+//   dotnet run --project examples/Host -- <port> [data-dir]
+using System;
+using System.IO;
+using Xamarin.Forms;
+using Xamarin.Forms.Platform.Android;
+
+namespace Host
+{
+	class HostActivity : FormsAppCompatActivity
+	{
+		public void Create () => OnCreate (null);
+
+		protected override void OnCreate (Android.OS.Bundle bundle)
+		{
+			base.OnCreate (bundle);
+			if (!Forms.IsInitialized)
+				Forms.Init (this, bundle);
+
+			// What MainActivity sets on the Forms side before LoadApplication.
+			ZALVINIA.App.SetCulture ();
+			Meridian.Service.RestService.UseAppToken = true;
+			Meridian.MeridianGlobals.SetProject (ZALVINIA.App.GetMeridianProject (), true);
+			Meridian.MeridianGlobals.Init (ZALVINIA.Localize.CultureLookup.ci);
+
+			var app = new ZALVINIA.App ();
+			app.PageAppearing += (s, page) => Console.WriteLine ($"page: {page.GetType ().FullName} \"{page.Title}\"");
+			app.ModalPushed += (s, e) => Console.WriteLine ($"modal pushed: {e.Modal.GetType ().FullName} \"{e.Modal.Title}\"");
+			app.ModalPopped += (s, e) => Console.WriteLine ($"modal popped: {e.Modal.GetType ().FullName} \"{e.Modal.Title}\"");
+			LoadApplication (app);
+		}
+	}
+
+	static class Program
+	{
+		static int Main (string [] args)
+		{
+			if (args.Length < 1 || !int.TryParse (args [0], out var port)) {
+				Console.Error.WriteLine ("usage: Host <port of stubs/Backend> [data-dir]");
+				return 2;
+			}
+			var server = $"http://127.0.0.1:{port}/";
+			// Preferences and SecureStorage (stubs/Xamarin.Essentials) live in this folder.
+			Environment.SetEnvironmentVariable ("ESSENTIALS_DATA_DIR", Path.GetFullPath (args.Length > 1 ? args [1] : Path.Combine (Path.GetTempPath (), "zalvinia-host")));
+
+			// ---- Settings: every host the app calls, pointed at the stand-in server. ----
+			Meridian.Service.RestService.ApiEndpoint = server.TrimEnd ('/');
+			// Still to come here, as the parts gain their settings: the mobile backend (006 StoreManager),
+			// the sync backend (003 AzureDataService), the events backend (001 Config) and the login server.
+			// ---- end of settings ----
+
+			Headless.Invoke (new HostActivity ().Create);
+			string line;
+			while ((line = Console.ReadLine ()) != null)
+				Headless.Answer (line);
+			Headless.EndInput ();
+			Headless.Drain ();
+			return 0;
+		}
+	}
+}

@@ -259,6 +259,9 @@ namespace FindAFriend.ViewModels
 
         void InviteFriend()
         {
+            // The FAB's command and its tap both fire: one invite at a time.
+            if (sendingInvite)
+                return;
             if (CurrentUser == null)
             {
                 ShowUserProfile?.Invoke();
@@ -308,7 +311,8 @@ namespace FindAFriend.ViewModels
         /// </summary>
         public void UploadImage(object sender, EventArgs e)
         {
-            if (CurrentUser == null)
+            // The images' commands and taps both fire: one upload at a time.
+            if (CurrentUser == null || IsBusy)
                 return;
             IsBusy = true;
             Globals.UploadCancelled = false;
@@ -328,7 +332,7 @@ namespace FindAFriend.ViewModels
         /// </summary>
         public void SaveUser(object sender, EventArgs e)
         {
-            if (string.IsNullOrWhiteSpace(NewFullName))
+            if (IsBusy || string.IsNullOrWhiteSpace(NewFullName))
                 return;
             IsBusy = true;
             SharingManager.CreateUser(new LocationSharingUser { FullName = NewFullName.Trim() });

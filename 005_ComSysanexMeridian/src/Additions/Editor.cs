@@ -1,3 +1,4 @@
+// SDK classes that 005 and its callers (004) use but 005 did not hold, in the generator's style; only the members callers use.
 using System;
 using Android.Runtime;
 using Java.Interop;

@@ -1,6 +1,8 @@
 using MeridianClassLibrary;
 using Android.Bluetooth;
 
+[assembly: Xamarin.Forms.Dependency(typeof(Meridian.Droid.BluetoothConnection))]
+
 namespace Meridian.Droid
 {
     /// <summary>

@@ -5,6 +5,5 @@ namespace Meridian.Droid
     /// Event signatures for location changes, map load and sharing state.
     /// </summary>
     public delegate void LocationEventHandler(object sender, LocationChangedEventArgs e);
-    public delegate void MapLoadedEventHandler(object sender, EventArgs e);
     public delegate void SharingEventHandler(object sender, SharingEventArgs e);
 }

@@ -384,7 +384,7 @@ namespace Meridian.Droid
                     var sharingFriends = i.SharingObject as Java.Util.ArrayList;
                     // The server's friend records are fetched before the SDK list is processed.
                     // They supply sharing state and last-seen times.
-                    List<Meridian.Models.SharingFriend> friendsList = await GetFriendsListFromApi();
+                    List<global::Meridian.Models.SharingFriend> friendsList = await GetFriendsListFromApi();
                     if (sharingFriends != null)
                     {
                         var sharingFriendsEnum = sharingFriends.ToEnumerable();
@@ -504,14 +504,14 @@ namespace Meridian.Droid
             Device.BeginInvokeOnMainThread(() => MessagingCenter.Send<List<LocationSharingFriend>>(shareFriendsList, MeridianMessages.LocationSharingReturnSuccess));
         }
 
-        public static async Task<List<Meridian.Models.SharingFriend>> GetFriendsListFromApi()
+        public static async Task<List<global::Meridian.Models.SharingFriend>> GetFriendsListFromApi()
         {
-            List<Meridian.Models.SharingFriend> listFriends = null;
-            if (Meridian.Models.LocationSharingManager.Instance.LocationSharingAccount != null)
+            List<global::Meridian.Models.SharingFriend> listFriends = null;
+            if (global::Meridian.Models.LocationSharingManager.Instance.LocationSharingAccount != null)
             {
                 // Reads "<account key>/friends", using the account key and password as
                 // credentials. If no account is set, this returns null without any request.
-                var data = await MeridianGlobals.DataManager.RefreshMeridianSharingDataAsync<Friends>(Meridian.Models.LocationSharingManager.Instance.LocationSharingAccount.Key + "/friends", Meridian.Models.LocationSharingManager.Instance.LocationSharingAccount.Key, Meridian.Models.LocationSharingManager.Instance.LocationSharingAccount.Password).ConfigureAwait(false);
+                var data = await MeridianGlobals.DataManager.RefreshMeridianSharingDataAsync<Friends>(global::Meridian.Models.LocationSharingManager.Instance.LocationSharingAccount.Key + "/friends", global::Meridian.Models.LocationSharingManager.Instance.LocationSharingAccount.Key, global::Meridian.Models.LocationSharingManager.Instance.LocationSharingAccount.Password).ConfigureAwait(false);
 
                 // An empty result also returns null, which ProcessFriendsList treats as having no
                 // server data.
@@ -825,7 +825,7 @@ namespace Meridian.Droid
                 {
                     updatedUser.FullName = updatedUser.FullName.Substring(0, updatedUser.FullName.Length - 5);
                 }
-                var locationSharingArgs = this.ConvertUserToLocationSharingUser(updatedUser, fileUserName);
+                var locationSharingArgs = ConvertUserToLocationSharingUser(updatedUser, fileUserName);
                 Device.BeginInvokeOnMainThread(() => MessagingCenter.Send<LocationSharingUser>(locationSharingArgs, MeridianMessages.UpdatedSharingUserImageMessage));
             };
 

@@ -214,7 +214,7 @@ namespace Meridian.Droid
             textPaint.TextSize = fontSize;
 
             /*Determine the text dimensions*/
-            Rect bounds = new Rect();
+            Android.Graphics.Rect bounds = new Android.Graphics.Rect();
             textPaint.GetTextBounds(initials, 0, initials.Length, bounds);
 
             /*Determine where the text should start so that it appears in the middle*/

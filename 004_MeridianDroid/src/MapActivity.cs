@@ -104,7 +104,7 @@ namespace Meridian.Droid
                     // arrive elsewhere.
                     Device.BeginInvokeOnMainThread(() =>
                     {
-                        MessagingCenter.Send(new LocationSharingFailureMessage() { Failure = Models.LocationFailureEnum.FriendsNotFound, Message = "No Friends Found." }
+                        MessagingCenter.Send(new LocationSharingFailureMessage() { Failure = global::Meridian.Models.LocationFailureEnum.FriendsNotFound, Message = "No Friends Found." }
                                     , MeridianMessages.LocationSharingReturnError);
                     });
 

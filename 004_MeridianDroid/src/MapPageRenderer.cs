@@ -168,9 +168,9 @@ PLACEMARK_PICKER_CODE = 42,
                         }
                     }
                 }
-                if (MeridianGlobals.ShowAreas && Meridian.Service.RestService._meridianPlacemarks != null) {
+                if (MeridianGlobals.ShowAreas && global::Meridian.Service.RestService._meridianPlacemarks != null) {
                     List<Com.Sysanex.Meridian.Maps.Marker> markers = new List<Com.Sysanex.Meridian.Maps.Marker>();
-                    foreach (SinglePlacemark sp in Meridian.Service.RestService._meridianPlacemarks) {
+                    foreach (SinglePlacemark sp in global::Meridian.Service.RestService._meridianPlacemarks) {
                         // Only areas whose MapRef matches the map now shown are drawn.
                         if (sp.Area != null && mapFragment.MapView.MapInfo.Key.Id == sp.MapRef) {
                             var area = sp.Area.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
@@ -1987,7 +1987,7 @@ PLACEMARK_PICKER_CODE = 42,
                 Com.Sysanex.Meridian.Locationsharing.LocationSharing.Shared().GetFriends(locationSharingCallback);
             }
             void renderFriends(Android.Runtime.JavaList<Com.Sysanex.Meridian.Locationsharing.Friend> friends) {
-                var userSharing = Meridian.Models.LocationSharingManager.Instance != null && Meridian.Models.LocationSharingManager.Instance.LocationUpdateInfo != null && Meridian.Models.LocationSharingManager.Instance.LocationUpdateInfo.IsUpdating;
+                var userSharing = global::Meridian.Models.LocationSharingManager.Instance != null && global::Meridian.Models.LocationSharingManager.Instance.LocationUpdateInfo != null && global::Meridian.Models.LocationSharingManager.Instance.LocationUpdateInfo.IsUpdating;
 
 
                 try {
@@ -2467,7 +2467,7 @@ PLACEMARK_PICKER_CODE = 42,
         /// If the location is on another map, the map switches and the zoom waits for it to load.
         /// On the same map the zoom happens now.
         /// </summary>
-        void ZoomLocation(Meridian.Interfaces.ILocation iLocation) {
+        void ZoomLocation(global::Meridian.Interfaces.ILocation iLocation) {
             if (iLocation.MapRef != mapFragment.MapView.MapKey.Id) {
                 MeridianGlobals.ZoomToLocation = iLocation;
 

@@ -39,7 +39,7 @@ using ProgressBar = Android.Widget.ProgressBar;
 using RelativeLayout = Android.Widget.RelativeLayout;
 using View = Android.Views.View;
 
-[assembly: ExportRenderer(typeof(MeridianMapView), typeof(MapViewRenderer))]
+[assembly: ExportRenderer(typeof(Meridian.MeridianMapView), typeof(MapViewRenderer))]
 namespace Meridian.Droid
 {
     /// <summary>
@@ -2681,15 +2681,15 @@ namespace Meridian.Droid
                     }
                 }
 
-                var labelFilterList = new List<Meridian.Models.Tag>();
+                var labelFilterList = new List<global::Meridian.Models.Tag>();
 
                 // Show any markers that have been selected based on Labels
                 foreach (object oitem in MeridianGlobals.FilterResults)
                 {
-                    if (oitem.GetType() == typeof(Meridian.Models.Tag))
+                    if (oitem.GetType() == typeof(global::Meridian.Models.Tag))
                     {
                         // It's a Tag, we should use it!
-                        var lab = oitem as Meridian.Models.Tag;
+                        var lab = oitem as global::Meridian.Models.Tag;
                         labelFilterList.Add(lab);
                     }
                 }

@@ -14,7 +14,7 @@ using Com.Sysanex.Meridian.Locationsharing;
 using Meridian.Models;
 using MeridianClassLibrary.Messages;
 using Android.Net;
-using Com.Sysanex.Meridian.Search.LocalSearch;
+using Com.Sysanex.Meridian.Search;
 using Android.OS;
 
 [assembly: Dependency(typeof(MeridianManagerAndroid))]
@@ -302,7 +302,7 @@ namespace Meridian.Droid
                 (this, MeridianMessages.ProfileUpdated, ProfileUpdatedCallback);
 
             // Listen for updates to the simulate location feature
-            MessagingCenter.Subscribe<Meridian.Models.SimulatedLocationSetting>
+            MessagingCenter.Subscribe<global::Meridian.Models.SimulatedLocationSetting>
                 (this, MeridianMessages.SimulatedLocationUpdated, SimulatedLocationSettingCallback);
 
         }
@@ -332,7 +332,7 @@ namespace Meridian.Droid
             Reset(appContext);
         }
 
-        void SimulatedLocationSettingCallback(Meridian.Models.SimulatedLocationSetting simulatedLocationSetting)
+        void SimulatedLocationSettingCallback(global::Meridian.Models.SimulatedLocationSetting simulatedLocationSetting)
         {
             Com.Sysanex.Meridian.Meridian.Shared.SetForceSimulatedLocation(simulatedLocationSetting.ArgsValue);
         }
@@ -361,7 +361,7 @@ namespace Meridian.Droid
                 {
                     var x = mrLocation.Point.X;
                     var y = mrLocation.Point.Y;
-                    Point point = new Point(x, y);
+                    Xamarin.Forms.Point point = new Xamarin.Forms.Point(x, y);
                     LastLocation = mrLocation;
                     LastLocationModified = DateTime.Now.ToUniversalTime();
                     GotLocationMessage message = new GotLocationMessage(){
@@ -397,7 +397,7 @@ namespace Meridian.Droid
             {
                 var x = mrLocation.Point.X;
                 var y = mrLocation.Point.Y;
-                Point point = new Point(x, y);
+                Xamarin.Forms.Point point = new Xamarin.Forms.Point(x, y);
                 LastLocation = mrLocation;
                 LastLocationModified = DateTime.Now.ToUniversalTime();
                 GotLocationMessage message = new GotLocationMessage()

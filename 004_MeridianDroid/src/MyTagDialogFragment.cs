@@ -34,7 +34,7 @@ namespace Meridian.Droid
             this.tagLocationMarker = tagLocationMarker;
         }
 
-        public MyTagDialogFragment(TagLocationMarker tagLocationMarker, Com.Sysanex.Meridian.Tags.TagBeacon tb, IUpdateMarker updateMarker, string username) : this(tagLocationMarker)
+        public MyTagDialogFragment(TagLocationMarker tagLocationMarker, Com.Sysanex.Meridian.Tags.TagBeacon tb, IUpdateMarker updateMarker, string username = null) : this(tagLocationMarker)
         {
             this.tb = tb;
             this.updateMarker = updateMarker;

@@ -1,6 +1,6 @@
 using System;
 using Meridian.Models;
-using Com.Sysanex.Meridian.Search.LocalSearch;
+using Com.Sysanex.Meridian.Search;
 using Com.Sysanex.Meridian.Editor;
 
 

@@ -6,6 +6,8 @@ using Xamarin.Forms;
 using System;
 using Android.Util;
 
+[assembly: Dependency(typeof(Meridian.Droid.SaveAndLoad))]
+
 namespace Meridian.Droid
 {
     public class SaveAndLoad : ISaveAndLoad

@@ -9,6 +9,8 @@ using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using Meridian.Droid;
 
+[assembly: ExportRenderer(typeof(Meridian.SearchPage), typeof(Meridian.Droid.SearchPageRenderer))]
+
 namespace Meridian.Droid
 {
     /// <summary>

@@ -31,7 +31,7 @@ namespace Meridian.Droid
 		/// </summary>
 		static int SIZE_AVATAR_DP = 60;
 
-		public TagLocationMarker(Context context, TagBeacon tag, Meridian.Models.TagInfo tagInfo, int Size = 60)
+		public TagLocationMarker(Context context, TagBeacon tag, global::Meridian.Models.TagInfo tagInfo, int Size = 60)
 		  : base(System.Convert.ToSingle(tag.Location.Point.X), System.Convert.ToSingle(tag.Location.Point.Y))
 		{
             if (tagInfo == null)

@@ -182,6 +182,11 @@ namespace Xamarin.Essentials
         public static string Name => "ZALVINIA";
     }
 
+    public static class VersionTracking
+    {
+        public static string CurrentVersion => AppInfo.VersionString;
+    }
+
     public readonly struct DevicePlatform : IEquatable<DevicePlatform>
     {
         readonly string name;
@@ -204,6 +209,9 @@ namespace Xamarin.Essentials
         /// <summary>The app runs as its Android head does.</summary>
         public static DevicePlatform Platform => DevicePlatform.Android;
     }
+
+    /// <summary>Imported with `using static` by the app's out-of-date view model; no member is called.</summary>
+    public static class Permissions { }
 
     public class FeatureNotSupportedException : NotSupportedException
     {

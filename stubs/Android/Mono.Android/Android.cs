@@ -5,7 +5,7 @@ using Android.Runtime;
 
 namespace Android.OS
 {
-	public sealed class Bundle : Java.Lang.Object
+	public sealed partial class Bundle : Java.Lang.Object
 	{
 		public Bundle () { }
 		public Bundle (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
@@ -22,22 +22,22 @@ namespace Android.OS
 
 namespace Android.Content
 {
-	public abstract class Context : Java.Lang.Object
+	public abstract partial class Context : Java.Lang.Object
 	{
 		protected Context () { }
 		protected Context (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
 	}
-	public class ContextWrapper : Context
+	public partial class ContextWrapper : Context
 	{
 		public ContextWrapper () { }
 		protected ContextWrapper (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
 	}
-	public class Intent : Java.Lang.Object
+	public partial class Intent : Java.Lang.Object
 	{
 		public Intent () { }
 		protected Intent (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
 	}
-	public abstract class BroadcastReceiver : Java.Lang.Object
+	public abstract partial class BroadcastReceiver : Java.Lang.Object
 	{
 		public BroadcastReceiver () { }
 		protected BroadcastReceiver (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
@@ -47,7 +47,7 @@ namespace Android.Content
 
 namespace Android.App
 {
-	public class Activity : Android.Content.ContextWrapper
+	public partial class Activity : Android.Content.ContextWrapper
 	{
 		public Activity () { }
 		protected Activity (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
@@ -62,7 +62,7 @@ namespace Android.App
 		public virtual void OnBackPressed () { }
 		public virtual void Finish () { }
 	}
-	public abstract class Service : Android.Content.ContextWrapper
+	public abstract partial class Service : Android.Content.ContextWrapper
 	{
 		public Service () { }
 		protected Service (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
@@ -75,7 +75,7 @@ namespace Android.App
 		public override Android.OS.IBinder OnBind (Android.Content.Intent intent) => null;
 		protected abstract void OnHandleIntent (Android.Content.Intent intent);
 	}
-	public sealed class PendingIntent : Java.Lang.Object { public PendingIntent (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { } }
+	public sealed partial class PendingIntent : Java.Lang.Object { public PendingIntent (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { } }
 }
 
 namespace Android.App.Job
@@ -94,15 +94,15 @@ namespace Android.App.Job
 
 namespace Android.Graphics
 {
-	public sealed class Bitmap : Java.Lang.Object { public Bitmap (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { } }
-	public class Canvas : Java.Lang.Object { protected Canvas (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { } }
+	public sealed partial class Bitmap : Java.Lang.Object { public Bitmap (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { } }
+	public partial class Canvas : Java.Lang.Object { protected Canvas (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { } }
 	public class ColorFilter : Java.Lang.Object { protected ColorFilter (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { } }
-	public class Matrix : Java.Lang.Object
+	public partial class Matrix : Java.Lang.Object
 	{
 		public Matrix () { }
 		protected Matrix (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
 	}
-	public class PointF : Java.Lang.Object
+	public partial class PointF : Java.Lang.Object
 	{
 		public PointF () { }
 		public PointF (float x, float y) { X = x; Y = y; }
@@ -110,7 +110,7 @@ namespace Android.Graphics
 		public float X { get; set; }
 		public float Y { get; set; }
 	}
-	public class RectF : Java.Lang.Object
+	public partial class RectF : Java.Lang.Object
 	{
 		public RectF () { }
 		public RectF (float left, float top, float right, float bottom) { Left = left; Top = top; Right = right; Bottom = bottom; }
@@ -124,7 +124,7 @@ namespace Android.Graphics
 
 namespace Android.Graphics.Drawables
 {
-	public abstract class Drawable : Java.Lang.Object
+	public abstract partial class Drawable : Java.Lang.Object
 	{
 		public Drawable () { }
 		protected Drawable (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
@@ -142,7 +142,7 @@ namespace Android.Bluetooth
 
 namespace Android.Locations
 {
-	public class Location : Java.Lang.Object
+	public partial class Location : Java.Lang.Object
 	{
 		public Location (string provider) { }
 		protected Location (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
@@ -153,7 +153,7 @@ namespace Android.Locations
 
 namespace Android.Net
 {
-	public abstract class Uri : Java.Lang.Object
+	public abstract partial class Uri : Java.Lang.Object
 	{
 		protected Uri (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
 		public static Uri Parse (string uriString) => null;
@@ -177,7 +177,7 @@ namespace Android.Util
 namespace Android.Views
 {
 	public enum ViewStates { Visible = 0, Invisible = 4, Gone = 8 }
-	public class View : Java.Lang.Object
+	public partial class View : Java.Lang.Object
 	{
 		public View (Android.Content.Context context) { }
 		protected View (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
@@ -186,7 +186,7 @@ namespace Android.Views
 		public event EventHandler Click;
 		public View FindViewById (int id) => null;
 	}
-	public abstract class ViewGroup : View
+	public abstract partial class ViewGroup : View
 	{
 		public ViewGroup (Android.Content.Context context) : base (context) { }
 		protected ViewGroup (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
@@ -197,22 +197,22 @@ namespace Android.Views
 
 namespace Android.Widget
 {
-	public class FrameLayout : Android.Views.ViewGroup
+	public partial class FrameLayout : Android.Views.ViewGroup
 	{
 		public FrameLayout (Android.Content.Context context) : base (context) { }
 		protected FrameLayout (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
 	}
-	public class RelativeLayout : Android.Views.ViewGroup
+	public partial class RelativeLayout : Android.Views.ViewGroup
 	{
 		public RelativeLayout (Android.Content.Context context) : base (context) { }
 		protected RelativeLayout (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
 	}
-	public class TextView : Android.Views.View
+	public partial class TextView : Android.Views.View
 	{
 		public TextView (Android.Content.Context context) : base (context) { }
 		protected TextView (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
 	}
-	public class ImageView : Android.Views.View
+	public partial class ImageView : Android.Views.View
 	{
 		public ImageView (Android.Content.Context context) : base (context) { }
 		protected ImageView (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }

@@ -100,7 +100,7 @@ namespace Java.Interop
 namespace Java.Lang
 {
 	[Register ("java/lang/Object", DoNotGenerateAcw = true)]
-	public class Object : IJavaObject, Java.Interop.IJavaPeerable
+	public partial class Object : IJavaObject, Java.Interop.IJavaPeerable
 	{
 		public Object () { }
 		public Object (IntPtr handle, JniHandleOwnership transfer) { Handle = handle; }
@@ -214,7 +214,7 @@ namespace Android.Runtime
 	}
 
 	// Java collections seen from C#: empty lists/maps here (no JVM to read from).
-	public class JavaList : Java.Lang.Object { }
+	public partial class JavaList : Java.Lang.Object { }
 	public class JavaList<T> : List<T>
 	{
 		public static IList<T> FromJniHandle (IntPtr handle, JniHandleOwnership transfer) => null;

@@ -5,7 +5,7 @@ using Android.Runtime;
 
 namespace Java.Lang
 {
-	public class Throwable : System.Exception, IJavaObject, Java.Interop.IJavaPeerable
+	public partial class Throwable : System.Exception, IJavaObject, Java.Interop.IJavaPeerable
 	{
 		public Throwable () { }
 		public Throwable (string message) : base (message) { }
@@ -36,12 +36,12 @@ namespace Java.Lang
 		protected Enum (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
 	}
 	public interface ICharSequence : IJavaObject { }
-	public sealed class String : Object, ICharSequence
+	public sealed partial class String : Object, ICharSequence
 	{
 		public String (string value) { }
 		public String (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
 	}
-	public sealed class Boolean : Object
+	public sealed partial class Boolean : Object
 	{
 		public Boolean (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
 		public static explicit operator bool (Boolean value) => false;
@@ -58,7 +58,7 @@ namespace Android.Runtime
 namespace Java.IO
 {
 	public interface ISerializable : IJavaObject { }
-	public class File : Java.Lang.Object
+	public partial class File : Java.Lang.Object
 	{
 		public File (string pathname) { }
 		protected File (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
@@ -68,7 +68,7 @@ namespace Java.IO
 namespace Java.Util
 {
 	public interface IComparator : IJavaObject { }
-	public class Date : Java.Lang.Object
+	public partial class Date : Java.Lang.Object
 	{
 		public Date () { }
 		protected Date (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
@@ -78,7 +78,7 @@ namespace Java.Util
 
 namespace Org.Json
 {
-	public class JSONObject : Java.Lang.Object
+	public partial class JSONObject : Java.Lang.Object
 	{
 		public JSONObject () { }
 		public JSONObject (string json) { }

@@ -5,7 +5,7 @@ using Android.Runtime;
 
 namespace Android.Support.V4.App
 {
-	public class Fragment : Java.Lang.Object
+	public partial class Fragment : Java.Lang.Object
 	{
 		public Fragment () { }
 		protected Fragment (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
@@ -13,7 +13,7 @@ namespace Android.Support.V4.App
 		public Android.Content.Context Context => null;
 		public bool IsAdded => false;
 	}
-	public class FragmentActivity : Android.App.Activity
+	public partial class FragmentActivity : Android.App.Activity
 	{
 		public FragmentActivity () { }
 		protected FragmentActivity (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
@@ -37,7 +37,7 @@ namespace Android.Support.V4.View
 
 namespace Android.Support.V7.App
 {
-	public class AppCompatActivity : Android.Support.V4.App.FragmentActivity
+	public partial class AppCompatActivity : Android.Support.V4.App.FragmentActivity
 	{
 		public AppCompatActivity () { }
 		protected AppCompatActivity (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }

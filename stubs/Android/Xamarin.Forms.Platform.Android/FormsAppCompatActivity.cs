@@ -4,7 +4,7 @@ using System;
 
 namespace Xamarin.Forms.Platform.Android
 {
-	public class FormsAppCompatActivity : global::Android.Support.V7.App.AppCompatActivity
+	public partial class FormsAppCompatActivity : global::Android.Support.V7.App.AppCompatActivity
 	{
 		protected void LoadApplication (Application application)
 		{

@@ -45,21 +45,21 @@ namespace UXDivers.Artina.Shared
     public class OnOrientationThickness : OnOrientation<Thickness> { }
     public class OnOrientationLayoutOptions : OnOrientation<LayoutOptions> { }
 
-    /// <summary>The text for Key in the current UI culture, from ResourceManager: by default the
-    /// app's AppResources (.resx); the key itself when there is none.</summary>
+    /// <summary>The text for Key in the current UI culture, from the app's AppResources (.resx, found
+    /// in the assembly of Application.Current); the key itself when there is none.</summary>
     [ContentProperty(nameof(Key))]
     public class TranslateExtension : IMarkupExtension<Binding>
     {
-        public static ResourceManager ResourceManager { get; set; }
+        static ResourceManager resources;
         public string Key { get; set; }
 
         public Binding ProvideValue(IServiceProvider serviceProvider)
         {
-            ResourceManager = ResourceManager ?? Application.Current?.GetType().Assembly.GetTypes()
+            resources = resources ?? Application.Current?.GetType().Assembly.GetTypes()
                 .FirstOrDefault(t => t.Name == "AppResources")?
                 .GetProperty("ResourceManager", BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic)?
                 .GetValue(null) as ResourceManager;
-            return new Binding(".", source: ResourceManager?.GetString(Key, CultureInfo.CurrentUICulture) ?? Key);
+            return new Binding(".", source: resources?.GetString(Key, CultureInfo.CurrentUICulture) ?? Key);
         }
 
         object IMarkupExtension.ProvideValue(IServiceProvider serviceProvider) => ProvideValue(serviceProvider);

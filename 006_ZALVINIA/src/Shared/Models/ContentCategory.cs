@@ -5,7 +5,7 @@ namespace Shared.Models
 	/// </summary>
 	public enum ContentCategory : byte
 	{
-		generalInfo = 0,
-		agenda = 1
+		generalInfo = 1,
+		agenda = 2
 	}
 }

@@ -1,4 +1,9 @@
+// Meridian has an AppResources of its own; where a file imports both Meridian and
+// ZALVINIA.Resx, AppResources means the app's.
+global using AppResources = ZALVINIA.Resx.AppResources;
+
 using System.Globalization;
+using System.Linq;
 using System.Reflection;
 using System.Resources;
 
@@ -10,8 +15,15 @@ namespace ZALVINIA.Resx
     /// </summary>
     public class AppResources
     {
-        public static readonly ResourceManager ResourceManager =
-            new ResourceManager("ZALVINIA.Resx.AppResources", typeof(AppResources).GetTypeInfo().Assembly);
+        public static ResourceManager ResourceManager { get; } =
+            new ResourceManager(BaseName, typeof(AppResources).GetTypeInfo().Assembly);
+
+        /// <summary>
+        /// The .resx is embedded under a name made from its folder, e.g.
+        /// "ZALVINIA.src.ZALVINIA.Resx.AppResources".
+        /// </summary>
+        static string BaseName => typeof(AppResources).GetTypeInfo().Assembly.GetManifestResourceNames()
+            .First(n => n.EndsWith("Resx.AppResources.resources")).Replace(".resources", "");
 
         public static CultureInfo Culture { get; set; }
 

@@ -16,7 +16,7 @@ namespace ZALVINIA.ViewModels
     /// <summary>
     /// The home page and the side menu: the tiles, the next session card, the testing centre's
     /// waiting time and the notifications badge. The commands are run by timers and on
-    /// connectivity changes; their failures are written to the console.
+    /// connectivity changes; their failures are written to the console (the message only).
     /// </summary>
     public class MenuItemViewModel : BaseViewModel
     {
@@ -67,7 +67,7 @@ namespace ZALVINIA.ViewModels
             }
             catch (Exception e)
             {
-                Console.WriteLine(e);
+                Console.WriteLine(e.Message);
             }
         }
 

@@ -16,9 +16,8 @@ using Com.Sysanex.Meridian.Campaigns;
 namespace com.sysanex.meridian.search
 {
 	/// <summary>
-	/// The activity attribute is applied to a plain class with only an empty constructor.
+	/// A plain class with only an empty constructor.
 	/// </summary>
-	[Activity(Label = "Awesome Demo App")]
 	public class SearchActivity
 	{
 		public SearchActivity()

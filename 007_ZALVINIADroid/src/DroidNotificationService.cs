@@ -23,6 +23,7 @@ using ZALVINIA.DataStores;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using static ZALVINIA.App;
+using Environment = System.Environment;
 
 namespace ZALVINIA.Droid
 {
@@ -100,7 +101,7 @@ namespace ZALVINIA.Droid
                     {
                         var installation = new NotificationInstallation
                         {
-                            AppVersion = AppInfo.VersionString,
+                            AppVersion = Xamarin.Essentials.AppInfo.VersionString,
                             InstallationId = Globals.StoreManagerInstance.MobileService.InstallationId,
                             Platform = PLATFORM,
                             PushChannel = registrationId

@@ -7,6 +7,7 @@ using Firebase.Messaging;
 using Microsoft.AppCenter.Crashes;
 using ZALVINIA.Helpers;
 using Android.Util;
+using Environment = System.Environment;
 
 namespace ZALVINIA.Droid
 {

@@ -21,8 +21,8 @@ namespace Host
 			if (!Forms.IsInitialized)
 				Forms.Init (this, bundle);
 
-			// What MainActivity sets on the Forms side before LoadApplication.
-			ZALVINIA.App.SetCulture ();
+			// What MainActivity sets on the Forms side before LoadApplication. Not its App.SetCulture (it needs an
+			// ILocalize, which no part has yet); its SetProject is handed the still-null CurrentProject, the app's project here.
 			Meridian.Service.RestService.UseAppToken = true;
 			Meridian.MeridianGlobals.SetProject (ZALVINIA.App.GetMeridianProject (), true);
 			Meridian.MeridianGlobals.Init (ZALVINIA.Localize.CultureLookup.ci);

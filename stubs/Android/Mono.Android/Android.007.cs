@@ -108,6 +108,13 @@ namespace Android.Content
 		public virtual Java.IO.File GetExternalFilesDir (string type) => null;
 		public virtual ISharedPreferences GetSharedPreferences (string name, FileCreationMode mode) => null;
 	}
+	public partial class ContextWrapper
+	{
+		/// <summary>The context Android attaches to an activity or service; its application context is this one's.</summary>
+		public Context BaseContext { get; private set; }
+		protected virtual void AttachBaseContext (Context @base) { BaseContext = @base; }
+		public override Context ApplicationContext => BaseContext?.ApplicationContext;
+	}
 	public interface ISharedPreferences : IJavaObject
 	{
 		string GetString (string key, string defValue);
@@ -123,11 +130,15 @@ namespace Android.Content
 	{
 		public const string ActionView = "android.intent.action.VIEW", ActionPick = "android.intent.action.PICK";
 		public const string CategoryDefault = "android.intent.category.DEFAULT", CategoryBrowsable = "android.intent.category.BROWSABLE";
-		public Intent (string action, Android.Net.Uri uri) { }
-		public Android.Net.Uri Data => null;
+		Android.Net.Uri data;
+		public Intent (string action, Android.Net.Uri uri) { data = uri; }
+		/// <summary>The data URI set on the intent (a deep link's); kept as given.</summary>
+		public Android.Net.Uri Data => data;
+		public Intent SetData (Android.Net.Uri data) { this.data = data; return this; }
 		public string Action => null;
 		public Intent SetAction (string action) => this;
 		public Intent PutExtra (string name, int value) => this;
+		public Intent PutExtra (string name, Android.OS.IParcelable value) => this;
 		public Intent PutExtras (Android.OS.Bundle extras) => this;
 		public int GetIntExtra (string name, int defaultValue) => defaultValue;
 		public long GetLongExtra (string name, long defaultValue) => defaultValue;
@@ -187,7 +198,7 @@ namespace Android.Graphics
 
 namespace Android.Net
 {
-	public partial class Uri
+	public partial class Uri : Android.OS.IParcelable
 	{
 		public virtual string Scheme => null;
 		public virtual string EncodedPath => null;
@@ -197,6 +208,7 @@ namespace Android.Net
 
 namespace Android.OS
 {
+	public interface IParcelable : IJavaObject { }
 	public partial class Bundle
 	{
 		public int GetInt (string key, int defaultValue) => defaultValue;

@@ -11,7 +11,7 @@ using Xamarin.Forms.Platform.Android;
 
 namespace Host
 {
-	class HostActivity : FormsAppCompatActivity
+	public class HostActivity : FormsAppCompatActivity
 	{
 		public void Create () => OnCreate (null);
 
@@ -35,8 +35,18 @@ namespace Host
 		}
 	}
 
-	static class Program
+	public static class Program
 	{
+		/// <summary>Every host the app calls, pointed at the stand-in server (base URL with a trailing slash).</summary>
+		public static void PointAt (string server)
+		{
+			Meridian.Service.RestService.ApiEndpoint = server.TrimEnd ('/');
+			Meridian.Service.AzureDataService.SyncBackendUrl = server.TrimEnd ('/');
+			ZALVINIA.DataStores.StoreManager.BackendUrl = server;
+			FindAFriend.Helpers.Config.AzureURL = server;
+			ZALVINIA.Globals.OAuthServer = server.TrimEnd ('/');
+		}
+
 		static int Main (string [] args)
 		{
 			if (args.Length < 1 || !int.TryParse (args [0], out var port)) {
@@ -47,11 +57,7 @@ namespace Host
 			// Preferences and SecureStorage (stubs/Xamarin.Essentials) live in this folder.
 			Environment.SetEnvironmentVariable ("ESSENTIALS_DATA_DIR", Path.GetFullPath (args.Length > 1 ? args [1] : Path.Combine (Path.GetTempPath (), "zalvinia-host")));
 
-			// ---- Settings: every host the app calls, pointed at the stand-in server. ----
-			Meridian.Service.RestService.ApiEndpoint = server.TrimEnd ('/');
-			// Still to come here, as the parts gain their settings: the mobile backend (006 StoreManager),
-			// the sync backend (003 AzureDataService), the events backend (001 Config) and the login server.
-			// ---- end of settings ----
+			PointAt (server);
 
 			Headless.Invoke (new HostActivity ().Create);
 			string line;

@@ -28,7 +28,20 @@ namespace Xamarin.Forms.Platform.Android
 
 		public void BeginInvokeOnMainThread (Action action) => Headless.Post (action);
 		public Ticker CreateTicker () => new HeadlessTicker ();
-		public Assembly [] GetAssemblies () => AppDomain.CurrentDomain.GetAssemblies ();
+		static bool shippedLoaded;
+
+		// As on a device, where every assembly the app ships with is loaded before Forms looks for its
+		// [assembly: Dependency] registrations: those beside the program are loaded first.
+		public Assembly [] GetAssemblies ()
+		{
+			if (!shippedLoaded) {
+				shippedLoaded = true;
+				foreach (var file in Directory.GetFiles (AppContext.BaseDirectory, "*.dll")) {
+					try { Assembly.Load (AssemblyName.GetAssemblyName (file)); } catch (Exception) { }
+				}
+			}
+			return AppDomain.CurrentDomain.GetAssemblies ();
+		}
 		public string GetHash (string input) => GetMD5Hash (input);
 		public Color GetNamedColor (string name) => Color.Default;
 		public SizeRequest GetNativeSize (VisualElement view, double widthConstraint, double heightConstraint) => new SizeRequest (Size.Zero);

@@ -1,5 +1,5 @@
-// SDK classes that files of this part name (in aliases only) but that the binding (005) does not
-// bind; in the generator's style, with no members, as none is called.
+// SDK classes that 004 names (in aliases only) and 005 did not hold; in the generator's style, with no
+// members, as none is called.
 using System;
 using Android.Runtime;
 

@@ -75,7 +75,7 @@ namespace Meridian.Droid
                 // The "updated" text shown here is the same string sent with the update.
                 dialogTextView.Text = Resources.GetText(Resource.String.updated);
                 Refresh(view);
-                AssetTag at = new AssetTag();
+                AssetTag at = new AssetTag { MAC = tagLocationMarker.Info.MAC };
                 at.TagDBInfo = tagLocationMarker.Info;
                 at.UpdateTagDBInfo(dialogTextView.Text, userName);
 

@@ -124,7 +124,7 @@ namespace ZALVINIA.Droid
 
             RestService.UseAppToken = true;
 
-            MeridianGlobals.SetProject(MeridianGlobals.CurrentProject, true);
+            MeridianGlobals.SetProject(App.GetMeridianProject(), true);
             MeridianGlobals.Init(ZALVINIA.Localize.CultureLookup.ci);
 
 

@@ -21,8 +21,8 @@ namespace Host
 			if (!Forms.IsInitialized)
 				Forms.Init (this, bundle);
 
-			// What MainActivity sets on the Forms side before LoadApplication. Not its App.SetCulture (it needs an
-			// ILocalize, which no part has yet); its SetProject is handed the still-null CurrentProject, the app's project here.
+			// What MainActivity sets on the Forms side before LoadApplication: culture, the app's indoor-maps project.
+			ZALVINIA.App.SetCulture ();
 			Meridian.Service.RestService.UseAppToken = true;
 			Meridian.MeridianGlobals.SetProject (ZALVINIA.App.GetMeridianProject (), true);
 			Meridian.MeridianGlobals.Init (ZALVINIA.Localize.CultureLookup.ci);
@@ -54,8 +54,14 @@ namespace Host
 				return 2;
 			}
 			var server = $"http://127.0.0.1:{port}/";
-			// Preferences and SecureStorage (stubs/Xamarin.Essentials) live in this folder.
-			Environment.SetEnvironmentVariable ("ESSENTIALS_DATA_DIR", Path.GetFullPath (args.Length > 1 ? args [1] : Path.Combine (Path.GetTempPath (), "zalvinia-host")));
+			// Preferences and SecureStorage (stubs/Xamarin.Essentials) live in this folder, and the files the app
+			// saves by name (SaveAndLoad: this machine has no Personal folder, so they land in the working folder).
+			var data = Path.GetFullPath (args.Length > 1 ? args [1] : Path.Combine (Path.GetTempPath (), "zalvinia-host"));
+			Environment.SetEnvironmentVariable ("ESSENTIALS_DATA_DIR", data);
+			Directory.CreateDirectory (data);
+			Directory.SetCurrentDirectory (data);
+			// The app's local store (its SQLite file) lives there too.
+			Microsoft.WindowsAzure.MobileServices.MobileServiceClient.DefaultDatabasePath = data;
 
 			PointAt (server);
 

@@ -1,7 +1,7 @@
 // Stand-in for every server the app calls, on one origin (127.0.0.1, the port given), told apart by path:
 // - the app's mobile backend (006 StoreManager, an Azure Mobile Apps backend): /tables/{Name}, the custom
-//   APIs /api/login (POST log in, PATCH forgot password), /api/AppInfo, /api/push/{installationId}, and
-//   the SignalR 2 persistent connection at /rtc (Rtc.cs);
+//   APIs /api/login (POST log in, PATCH forgot password), /api/AppInfo, /api/TestingCenter (its waiting time),
+//   /api/push/{installationId}, and the SignalR 2 persistent connection at /rtc (Rtc.cs);
 // - the sync backend (003 AzureDataService) and the events backend (001 PersistentProfileManager, with its
 //   X-DRARORO-AUTH header): the same /tables protocol (Tables.cs);
 // - the indoor-maps REST API (003 RestService): /api/locations/{app}[/placemarks|/maps|/asset-beacons[/{mac}]]
@@ -127,6 +127,8 @@ namespace Backend
                 else if (api && Is(seg, 1, "login") && seg.Length == 2) await Login(ctx);
                 else if (api && Is(seg, 1, "AppInfo") && seg.Length == 2 && ctx.Request.Method == "GET")
                     await Reply(ctx, data["AppInfo"] == null ? 404 : 200, data["AppInfo"]?.DeepClone());
+                else if (api && Is(seg, 1, "TestingCenter") && seg.Length == 2 && ctx.Request.Method == "GET")
+                    await Reply(ctx, data["TestingCenter"] == null ? 404 : 200, data["TestingCenter"]?.DeepClone());
                 else if (api && Is(seg, 1, "push") && seg.Length == 3) await Push(ctx, seg[2]);
                 else await Reply(ctx, 404, Message("No route for " + ctx.Request.Method + " " + ctx.Request.Path));
             }

@@ -70,8 +70,9 @@ namespace Backend
         {
             var headers = ctx.Request.Headers;
             string token = headers["X-ZUMO-AUTH"].ToString(), user = null;
-            // The events backend's key: a request that carries the header must carry a key of the data.
-            if (headers.ContainsKey("X-DRARORO-AUTH") && !Arr(data["EventsAuthKeys"]).Select(Str).Contains(headers["X-DRARORO-AUTH"].ToString()))
+            // The events backend's key: a request that carries one must carry a key of the data (the app sends
+            // the header empty when its user has no key: an anonymous request).
+            if (headers["X-DRARORO-AUTH"].ToString() != "" && !Arr(data["EventsAuthKeys"]).Select(Str).Contains(headers["X-DRARORO-AUTH"].ToString()))
                 return (401, Message("Unauthorized"));
             if (token != "")
             {

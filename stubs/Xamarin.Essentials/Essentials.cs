@@ -168,10 +168,6 @@ namespace Xamarin.Essentials
                 : ConnectionProfile.Unknown).Distinct().ToList();
 
         public static event EventHandler<ConnectivityChangedEventArgs> ConnectivityChanged;
-
-        /// <summary>Raises ConnectivityChanged with the network as it is now.</summary>
-        public static void OnConnectivityChanged() =>
-            ConnectivityChanged?.Invoke(null, new ConnectivityChangedEventArgs(NetworkAccess, ConnectionProfiles));
     }
 
     public static class AppInfo

@@ -322,10 +322,10 @@ namespace FindAFriend.Views
                     // press on the same sheet cannot call SetResult twice and throw.
                     if (popup.PageClosedTaskCompletionSource != null)
                     {
-                        popup.PageClosedTaskCompletionSource.SetResult(true);
                         // Which choice was made is carried in action. Only a true result acts on
                         // it; cancel gives false and does nothing.
                         action = Resx.AppResources.Location;
+                        popup.PageClosedTaskCompletionSource.SetResult(true);
                         popup.PageClosedTaskCompletionSource = null;
                     }
                 };
@@ -334,8 +334,8 @@ namespace FindAFriend.Views
                 {
                     if (popup.PageClosedTaskCompletionSource != null)
                     {
-                        popup.PageClosedTaskCompletionSource.SetResult(true);
                         action = Resx.AppResources.Direction;
+                        popup.PageClosedTaskCompletionSource.SetResult(true);
                         popup.PageClosedTaskCompletionSource = null;
                     }
                 };
@@ -344,8 +344,8 @@ namespace FindAFriend.Views
                 {
                     if (popup.PageClosedTaskCompletionSource != null)
                     {
-                        popup.PageClosedTaskCompletionSource.SetResult(true);
                         action = Resx.AppResources.RemoveFriend;
+                        popup.PageClosedTaskCompletionSource.SetResult(true);
                         popup.PageClosedTaskCompletionSource = null;
                     }
                 };

@@ -23,6 +23,8 @@ namespace ZALVINIA
         {
             InitializeComponent();
             profile_vm = viewModel;
+            // The edit popup opens on this page's navigation.
+            profile_vm.Navigation = Navigation;
             BindingContext = viewModel;
             // Must run before IsSpeaker is read. The edit button is added only for speakers, and
             // only at construction.

@@ -411,8 +411,9 @@ namespace Android.Bluetooth
 {
 	public sealed partial class BluetoothAdapter : Java.Lang.Object
 	{
-		public static BluetoothAdapter DefaultAdapter => null;
-		public bool IsEnabled => false;
+		// An adapter that is switched off unless BLUETOOTH=on (read on each call).
+		public static BluetoothAdapter DefaultAdapter { get; } = new BluetoothAdapter ();
+		public bool IsEnabled => Environment.GetEnvironmentVariable ("BLUETOOTH") == "on";
 	}
 }
 
@@ -598,6 +599,8 @@ namespace Android.Views
 		IMenuItem FindItem (int id);
 		IMenuItem Add (string title);
 		void Clear ();
+		int Size ();
+		IMenuItem GetItem (int index);
 	}
 	public interface IMenuItem : IJavaObject
 	{
@@ -608,6 +611,7 @@ namespace Android.Views
 		IMenuItem SetOnMenuItemClickListener (IMenuItemOnMenuItemClickListener menuItemClickListener);
 		IMenuItem SetIcon (int iconRes);
 		IMenuItem SetTitle (string title);
+		Android.Graphics.Drawables.Drawable Icon { get; }
 	}
 	public interface IMenuItemOnMenuItemClickListener : IJavaObject { bool OnMenuItemClick (IMenuItem item); }
 	public class MenuInflater : Java.Lang.Object { public void Inflate (int menuRes, IMenu menu) { } }

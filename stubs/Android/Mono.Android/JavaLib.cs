@@ -73,7 +73,12 @@ namespace Java.Util
 		public Date () { }
 		protected Date (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
 	}
-	public sealed class Locale : Java.Lang.Object { public Locale (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { } }
+	public sealed class Locale : Java.Lang.Object
+	{
+		public Locale (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
+		/// <summary>No device here, so no locale.</summary>
+		public static Locale Default => null;
+	}
 }
 
 namespace Org.Json

@@ -243,7 +243,7 @@ namespace Xamarin.Forms.Platform.Android
 
 		public Task PushModalAsync (Page modal, bool animated)
 		{
-			if (Shown && Top != null)
+			if (Shown && Top != null && !Overlay (modal))
 				Headless.Disappear (Top);
 			modals.Add (modal);
 			Headless.Enable (modal);
@@ -262,10 +262,19 @@ namespace Xamarin.Forms.Platform.Android
 			modals.RemoveAt (modals.Count - 1);
 			if (Shown) {
 				Headless.Disappear (modal);
-				if (Top != null)
+				if (Top != null && !Overlay (modal))
 					Headless.Appear (Top);
 			}
 			return Task.FromResult (modal);
+		}
+
+		/// <summary>A popup (Rg.Plugins.Popup's PopupPage) lies over the page, which neither disappears nor appears again.</summary>
+		static bool Overlay (Page modal)
+		{
+			for (var t = modal.GetType (); t != null; t = t.BaseType)
+				if (t.FullName == "Rg.Plugins.Popup.Pages.PopupPage")
+					return true;
+			return false;
 		}
 
 		public Task PushAsync (Page page) => PushAsync (page, true);

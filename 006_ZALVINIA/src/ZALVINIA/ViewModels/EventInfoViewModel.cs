@@ -33,6 +33,14 @@ namespace ZALVINIA.ViewModels
 			Prefix = prefix;
 		}
 
+		/// <summary>
+		/// For a view model that loads other content into the given collection: no general info load.
+		/// </summary>
+		protected EventInfoViewModel(ObservableCollection<Content> items)
+		{
+			EventInfoItems = items;
+		}
+
 		public string Prefix { get; set; }
 
 		public async void LoadGeneralInfoData()

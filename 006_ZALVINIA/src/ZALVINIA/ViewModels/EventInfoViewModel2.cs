@@ -8,11 +8,7 @@ namespace ZALVINIA.ViewModels
 {
     public class EventInfoViewModel2 : EventInfoViewModel
     {
-        /// <summary>
-        /// The base constructor runs first and starts the general info load, so both loads run at
-        /// once and the later finisher decides what EventInfoItems holds.
-        /// </summary>
-        public EventInfoViewModel2()
+        public EventInfoViewModel2() : base(new ObservableCollection<Content>())
         {
             LoadAgendaData();
         }
@@ -20,8 +16,6 @@ namespace ZALVINIA.ViewModels
         public EventInfoViewModel2(string prefix) : this()
         {
             Prefix = prefix;
-            // this() already started one agenda load, so a second one runs alongside it.
-            LoadAgendaData();
         }
 
         public async void LoadAgendaData()

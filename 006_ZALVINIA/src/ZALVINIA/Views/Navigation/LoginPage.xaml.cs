@@ -95,7 +95,8 @@ namespace ZALVINIA.Views.Navigation
                 }
                 else
                 {
-                    await Navigation.PushModalAsync(new AppOutOfDatePage());
+                    // This page has been popped above; the app's navigation shows the page.
+                    await Application.Current.MainPage.Navigation.PushModalAsync(new AppOutOfDatePage());
                 }
 
 

@@ -52,13 +52,17 @@ namespace ZALVINIA.Views.Navigation
             Content = new StackLayout { Children = { search, list } };
         }
 
+        bool firstRun = true;
+
         /// <summary>
         /// Shows the view model's search result; a list without a search of its own (sponsors)
-        /// stays as it is.
+        /// stays as it is. The first event is the binding's own, before the list has loaded.
         /// </summary>
         void OnSearch(object sender, TextChangedEventArgs e)
         {
-            if (viewModel.PlacemarksGroupedCollection != null)
+            if (firstRun)
+                firstRun = false;
+            else if (viewModel.PlacemarksGroupedCollection != null)
                 list.ItemsSource = viewModel.PlacemarksGroupedCollection;
         }
 

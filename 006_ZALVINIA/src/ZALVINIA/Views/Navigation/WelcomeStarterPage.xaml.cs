@@ -17,7 +17,7 @@ namespace ZALVINIA.Views.Navigation
             CloseWelcome.Text = Resx.AppResources.Close;
         }
 
-        void Hide_Clicked(object sender, EventArgs e)
+        protected void Hide_Clicked(object sender, EventArgs e)
         {
             // Closes this page only if it was pushed modally.
             Navigation.PopModalAsync();

@@ -50,15 +50,15 @@ namespace ZALVINIA.Tests
               { ""Id"": ""c4"", ""Name"": ""Full agenda"", ""Category"": 2, ""DraroroOnly"": false, ""Index"": 1, ""Link"": ""https://event.example/agenda.pdf"", ""Extension"": ""pdf"", ""TimeStamp"": ""2027-06-01T00:00:00.000Z"" } ] }
         }";
 
-        /// <summary>Starts the app on the data and logs in through the LoginPage; past the first sign-in's
-        /// walkthrough, once the app's data bootstrap has loaded the exhibitors.</summary>
+        /// <summary>Starts the app on the data and logs in through the LoginPage (the first sign-in's
+        /// walkthrough already seen), once the app's data bootstrap has loaded the exhibitors.</summary>
         static async Task<AppRun> LoggedIn(string user, string password)
         {
             var run = await AppRun.StartAsync(Data);
             GlobalVM_Manager.ExibitorsVM.ExhibitorsCollection = null;
+            await run.Until(() => Globals.LoginStatus != null);
+            Globals.LoginStatus.WelcomeScreenLaunched = true;
             await run.LogInAsync(user, password);
-            await run.Until(() => run.TopModal is WalkthroughPage);
-            await Device.InvokeOnMainThreadAsync(() => ((IButtonController)run.TopModal.FindByName<Button>("CloseWelcome")).SendClicked());
             await run.Until(() => run.TopModal == null && GlobalVM_Manager.ExibitorsVM.ExhibitorsCollection != null, 30000);
             return run;
         }

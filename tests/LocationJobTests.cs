@@ -103,14 +103,14 @@ namespace ZALVINIA.Tests
             ["custom_3"] = custom3, ["hide_on_map"] = hidden, ["categories"] = new JsonArray(), ["links"] = new JsonArray(),
         };
 
-        /// <summary>Started, logged in, past the first sign-in's walkthrough; the placemarks (with a sponsor
+        /// <summary>Started, logged in (the first sign-in's walkthrough already seen); the placemarks (with a sponsor
         /// among them) have loaded.</summary>
         static async Task<AppRun> LoggedIn(string user = "ann@example.com", string password = "ann-pw", string data = null)
         {
             var run = await AppRun.StartAsync(data);
+            await run.Until(() => Globals.LoginStatus != null);
+            Globals.LoginStatus.WelcomeScreenLaunched = true;
             await run.LogInAsync(user, password);
-            await run.Until(() => run.TopModal is WalkthroughPage);
-            await Click(run.TopModal.FindByName<Button>("CloseWelcome"));
             await run.Until(() => Globals.SponsorsList.Count > 0);
             return run;
         }

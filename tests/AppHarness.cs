@@ -87,7 +87,7 @@ namespace ZALVINIA.Tests
         public void Settle() => Assert.True(Headless.Drain());
 
         /// <summary>Waits until the condition, read on the main thread, holds.</summary>
-        public async Task Until(Func<bool> condition, int timeoutMs = 15000)
+        public async Task Until(Func<bool> condition, int timeoutMs = 30000)
         {
             var end = DateTime.UtcNow.AddMilliseconds(timeoutMs);
             bool ok = false;

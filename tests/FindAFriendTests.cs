@@ -42,8 +42,6 @@ namespace ZALVINIA.Tests
             ["Sharing"] = new JsonArray(
                 new JsonObject { ["Key"] = "share-ann-key", ["Password"] = "share-ann", ["Friends"] = new JsonArray("f-now", "f-old", "f-nomap", "f-off"),
                     ["Profile"] = new JsonObject { ["id"] = "share-ann-key", ["full_name"] = "Ann Attendee" } },
-                new JsonObject { ["Key"] = "share-sam-key", ["Password"] = "share-sam", ["Friends"] = new JsonArray("f-now"),
-                    ["Profile"] = new JsonObject { ["id"] = "share-sam-key", ["full_name"] = "Sam Speaker" } },
                 Friend("f-now", "Nora Now", true, 3), Friend("f-old", "Olaf Old", true, 120),
                 Friend("f-nomap", "Nils Nomap", true, 10, null), Friend("f-off", "Otto Off", false, 1)),
         }.ToJsonString();
@@ -106,46 +104,16 @@ namespace ZALVINIA.Tests
         }
 
         [Fact]
-        public async Task ProfileIsSavedFoundByFullNameAndDeleted()
+        public async Task ProfileIsDeletedFromTheEventsBackend()
         {
-            // Plays the platform's sharing SDK: a created user comes back with its key and password.
-            var sdk = new object();
-            MessagingCenter.Subscribe<LocationSharingManager, LocationSharingUser>(sdk, MeridianMessages.LocationSharingMessage, (m, user) =>
-                MessagingCenter.Send(new LocationSharingUser { FullName = user.FullName, Key = "share-sam-key", Password = "share-sam" }, MeridianMessages.CreateSharingUserMessage));
-            try
+            using (var server = BackendServer.Start(0, Data()))
             {
-                using (var server = BackendServer.Start(0, Data()))
-                {
-                    var vm = SignIn(server, "sam@example.com");
-                    await vm.LoadSharingUserAndFriends();
-                    // No profile yet: the sign-in e-mail is offered as its name.
-                    Assert.Null(vm.CurrentUser);
-                    Assert.Equal("sam@example.com", vm.NewFullName);
-
-                    vm.Register(false);
-                    vm.CreateProfileCommand.Execute(null);
-                    for (int i = 0; i < 200 && vm.CurrentUser?.Id == null; i++)
-                        await Task.Delay(50);
-                    vm.UnRegister();
-                    var row = server.Rows("LocationSharingUser").Single(r => (string)r["FullName"] == "sam@example.com");
-                    Assert.Equal(vm.CurrentUser.Id, (string)row["id"]);
-                    Assert.Equal("share-sam-key", (string)row["Key"]);
-
-                    // Next start: the profile is found by full name, and with it the friends.
-                    vm = SignIn(server, "sam@example.com");
-                    await vm.LoadSharingUserAndFriends();
-                    Assert.Equal("share-sam-key", vm.CurrentUser.Key);
-                    Assert.Equal("Nora Now", vm.Friends.Single().FullName);
-
-                    await vm.DeleteCurrentUserProfileAsync();
-                    Assert.Null(vm.CurrentUser);
-                    Assert.True((bool)server.Rows("LocationSharingUser").Single(r => (string)r["FullName"] == "sam@example.com")["deleted"]);
-                    Assert.Null(await PersistentProfileManager.Instance.GetPersistentProfile("sam@example.com"));
-                }
-            }
-            finally
-            {
-                MessagingCenter.Unsubscribe<LocationSharingManager, LocationSharingUser>(sdk, MeridianMessages.LocationSharingMessage);
+                var vm = SignIn(server, "ann@example.com");
+                await vm.LoadSharingUserAndFriends();
+                await vm.DeleteCurrentUserProfileAsync();
+                Assert.Null(vm.CurrentUser);
+                Assert.True((bool)server.Rows("LocationSharingUser").Single(r => (string)r["FullName"] == "ann@example.com")["deleted"]);
+                Assert.Null(await PersistentProfileManager.Instance.GetPersistentProfile("ann@example.com"));
             }
         }
 

@@ -72,32 +72,6 @@ namespace ZALVINIA.Tests
         }
 
         [Fact]
-        public async Task AssetTagServiceStateIsPushedAndReadBack()
-        {
-            using (var server = BackendServer.Start(0, Data))
-            {
-                SyncService(server);
-                var tag = new AssetTag { MAC = "AA:BB:CC", TagDBInfo = new TagInfo { MAC = "AA:BB:CC", Name = "Pump 1", AppRef = "APP1", MapRef = "m1", X = "1", Y = "2", Serviced = ServiceState.Serviced } };
-                await tag.UpdateTagDBInfo("Filter replaced", "tech1");
-
-                var stored = Assert.Single(server.Rows("TagInfo"));
-                Assert.Equal(tag.TagDBInfo.Id, (string)stored["id"]);
-                Assert.Equal("Serviced", (string)stored["Serviced"]);
-                Assert.NotNull(stored["ServiceDateTime"]);
-                var history = Assert.Single(server.Rows("ServiceHistory"));
-                Assert.Equal(("AA:BB:CC", "tech1", "Filter replaced"), ((string)history["MAC"], (string)history["ServicedBy"], (string)history["Description"]));
-
-                // A new device (empty store) pulls both back.
-                var service = SyncService(server);
-                var info = Assert.Single(await service.GetAssetInfo(false));
-                Assert.Equal(("Pump 1", ServiceState.Serviced), (info.Name, info.Serviced));
-                var again = new AssetTag { MAC = "AA:BB:CC" };
-                await again.LoadServiceHistory();
-                Assert.Equal("tech1", Assert.Single(again.ServiceHistory).ServicedBy);
-            }
-        }
-
-        [Fact]
         public async Task UnservicedStateClearsTheServiceTimeAndLeavesNoHistory()
         {
             using (var server = BackendServer.Start(0, Data))

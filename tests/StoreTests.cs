@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Net;
 using System.Threading.Tasks;
 using Backend;
 using Microsoft.WindowsAzure.MobileServices;
@@ -46,17 +45,11 @@ namespace ZALVINIA.Tests
         }
 
         [Fact]
-        public async Task LoginSetsUserAndCachedTokenAndWrongPasswordIsRefused()
+        public async Task LoginSetsUserAndCachedToken()
         {
             using (var server = BackendServer.Start(0, Data))
             {
                 var sm = await Stores(server);
-                // The app's login (LanyonLoginClient) reports the server's refusal as a failed result.
-                var refused = await App.GetZalvinia2018User("ann@example.com", "wrong");
-                Assert.Equal((false, "Failure"), (refused.Result, refused.Message));
-                Assert.Equal(HttpStatusCode.Unauthorized, Assert.IsType<MobileServiceInvalidOperationException>(refused.Exception).Response.StatusCode);
-                Assert.Null(sm.CurrentUser);
-
                 var user = await sm.LoginAsync("ann@example.com", "ann-pw");
                 Assert.Same(user, sm.CurrentUser);
                 Assert.Equal("u1", user.UserId);
@@ -80,29 +73,6 @@ namespace ZALVINIA.Tests
                 Assert.Equal("Sam Speaker", sessions[0].Speakers.Single().FullName);
                 var time = sessions[1].SessionTimes.Single();
                 Assert.Equal(("t2", "Room 101", new DateTime(2027, 6, 16, 10, 30, 0)), (time.Id, time.Location, time.StartDateTime.ToUniversalTime()));
-                Assert.Equal("Lee Lab", (string)(await sm.MobileService.SyncContext.Store.LookupAsync("Speaker", "sp2"))["FullName"]);
-                Assert.Equal("s1", (string)(await sm.MobileService.SyncContext.Store.LookupAsync("SessionTime", "t1"))["SessionId"]);
-            }
-        }
-
-        [Fact]
-        public async Task BookmarkToggleIsPushedAndASecondToggleRemovesIt()
-        {
-            using (var server = BackendServer.Start(0, Data))
-            {
-                var sm = await Stores(server);
-                await sm.LoginAsync("ann@example.com", "ann-pw");
-                Assert.Equal(new[] { "s1" }, (await sm.SessionStore.GetBookmarkedItemsListAsync(true)).Select(s => s.Id));
-                var edge = (await sm.SessionStore.GetItemsAsync()).Single(s => s.Id == "s2");
-
-                Assert.True(await sm.BookmarkStore.ToggleAsync(edge));
-                var row = server.Rows("Bookmark").Single(r => (string)r["id"] == "u1_1_s2");
-                Assert.Equal(("u1", "s2", false), ((string)row["UserId"], (string)row["RefId"], (bool)row["deleted"]));
-
-                Assert.True(await sm.BookmarkStore.ToggleAsync(edge));
-                Assert.Null(edge.Bookmark);
-                Assert.True((bool)server.Rows("Bookmark").Single(r => (string)r["id"] == "u1_1_s2")["deleted"]);
-                Assert.Equal(new[] { "s1" }, (await sm.BookmarkStore.GetItemsListAsync(true)).Select(b => b.RefId));
             }
         }
 

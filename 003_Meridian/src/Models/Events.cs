@@ -26,9 +26,23 @@ namespace Meridian.Models
     RevokeInvitesFailed,
     UserNotLoggedIn,
     // Reported by the Android location-sharing manager (004) and MainActivity (007).
-    AcceptInviteFailure, CreateSharingInviteFailure, CurrentUserFailure, FailedGetFriends, FailedRevokeInvites,
-    FriendException, FriendRemovalFailure, FriendsNotFound, GetSharingInvitesFailure, NotLoggedIn,
-    PhotoUploadCancelled, TagNotFound, UploadImageFailure, UserDeletionFailure, UserRegistrationFailure, UserUpdateFailure
+    CurrentUserFailure,
+    FriendException,
+    PhotoUploadCancelled,
+    TagNotFound,
+    // The same failures under the names 004 sends.
+    AcceptInviteFailure = AcceptInviteFailed,
+    CreateSharingInviteFailure = InviteCreationFailed,
+    FailedGetFriends = ErrorGettingFriends,
+    FailedRevokeInvites = RevokeInvitesFailed,
+    FriendRemovalFailure = FriendRemovalFailed,
+    FriendsNotFound = NoFriendsFound,
+    GetSharingInvitesFailure = InviteLoadFailed,
+    NotLoggedIn = UserNotLoggedIn,
+    UploadImageFailure = UserImageUpdateFailed,
+    UserDeletionFailure = UserDeleteFailed,
+    UserRegistrationFailure = UserCreationFailed,
+    UserUpdateFailure = UserUpdateFailed
   }
 
   public enum FriendSharingColors { Green, Orange, Grey };

@@ -16,8 +16,9 @@ using Com.Sysanex.Meridian.Campaigns;
 namespace com.sysanex.meridian.search
 {
 	/// <summary>
-	/// A plain class with only an empty constructor.
+	/// The activity attribute is applied to a plain class with only an empty constructor.
 	/// </summary>
+	[Activity(Label = "Awesome Demo App")]
 	public class SearchActivity
 	{
 		public SearchActivity()

@@ -26,8 +26,6 @@ namespace Xamarin.Essentials
                 return dir;
             }
         }
-
-        public static string CacheDirectory => AppDataDirectory;
     }
 
     /// <summary>A string dictionary kept as one JSON file.</summary>
@@ -173,7 +171,6 @@ namespace Xamarin.Essentials
     public static class AppInfo
     {
         public static string VersionString => Environment.GetEnvironmentVariable("APP_VERSION") ?? "1.0.0";
-        public static string BuildString => "1";
         public static string PackageName => "zalvinia";
         public static string Name => "ZALVINIA";
     }

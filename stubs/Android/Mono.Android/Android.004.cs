@@ -94,7 +94,6 @@ namespace Android.App
 			public Builder SetPositiveButton (int textId, EventHandler<Android.Content.DialogClickEventArgs> handler) => this;
 			public Builder SetNegativeButton (string text, EventHandler<Android.Content.DialogClickEventArgs> handler) => this;
 			public Builder SetNegativeButton (int textId, EventHandler<Android.Content.DialogClickEventArgs> handler) => this;
-			public Builder SetMultiChoiceItems (string[] items, bool[] checkedItems, EventHandler<Android.Content.DialogMultiChoiceClickEventArgs> handler) => this;
 			public AlertDialog Create () => new AlertDialog ();
 			public AlertDialog Show () => new AlertDialog ();
 		}
@@ -133,14 +132,12 @@ namespace Android.Content
 		public bool Enabled { get; set; }
 	}
 	public class DialogClickEventArgs : EventArgs { public int Which => 0; }
-	public class DialogMultiChoiceClickEventArgs : EventArgs { public int Which => 0; public bool IsChecked => false; }
 	public interface IServiceConnection : IJavaObject
 	{
 		void OnServiceConnected (ComponentName name, Android.OS.IBinder service);
 		void OnServiceDisconnected (ComponentName name);
 	}
 	public sealed class ComponentName : Java.Lang.Object { public string ClassName => null; }
-	public interface IDialogInterface : IJavaObject { }
 	[Flags] public enum Bind { None = 0, AutoCreate = 1 }
 	[Flags] public enum ActivityFlags { NewTask = 268435456, ClearTop = 67108864, IncludeStoppedPackages = 32, GrantReadUriPermission = 1 }
 
@@ -159,7 +156,6 @@ namespace Android.Content
 	}
 	public class ContentResolver : Java.Lang.Object
 	{
-		public System.IO.Stream OpenInputStream (Android.Net.Uri uri) => null;
 		public Android.Content.Res.AssetFileDescriptor OpenAssetFileDescriptor (Android.Net.Uri uri, string mode) => null;
 	}
 	public partial class Intent
@@ -174,9 +170,7 @@ namespace Android.Content
 		public Intent PutExtra (string name, string[] value) => this;
 		public Intent PutExtra (string name, Java.IO.ISerializable value) => this;
 		public Intent SetType (string type) => this;
-		public Intent SetFlags (ActivityFlags flags) => this;
 		public Intent AddFlags (ActivityFlags flags) => this;
-		public static Intent CreateChooser (Intent target, string title) => target;
 	}
 }
 
@@ -191,7 +185,6 @@ namespace Android.Content.Res
 	public partial class Resources : Java.Lang.Object
 	{
 		public string GetString (int id) => null;
-		public Java.Lang.ICharSequence GetTextFormatted (int id) => null;
 		public string GetText (int id) => null;
 		public int GetIdentifier (string name, string defType, string defPackage) => 0;
 		public Android.Util.DisplayMetrics DisplayMetrics => new Android.Util.DisplayMetrics ();
@@ -222,7 +215,6 @@ namespace Android.OS
 	{
 		public Handler () { }
 		public bool Post (Action action) => false;
-		public bool PostDelayed (Action action, long delayMillis) => false;
 	}
 }
 
@@ -238,11 +230,9 @@ namespace Android.Graphics
 		public byte R => (byte)(argb >> 16);
 		public byte G => (byte)(argb >> 8);
 		public byte B => (byte)argb;
-		public int ToArgb () => argb;
 		public static implicit operator int (Color c) => c.argb;
 		public static Color ParseColor (string colorString) => new Color ();
 		public static Color HSVToColor (float[] hsv) => new Color ();
-		public static Color Argb (int alpha, int red, int green, int blue) => new Color (red, green, blue, alpha);
 		public static Color Rgb (int red, int green, int blue) => new Color (red, green, blue);
 		public static Color Transparent => new Color (0);
 		public static Color White => new Color (unchecked ((int)0xFFFFFFFF));
@@ -251,7 +241,6 @@ namespace Android.Graphics
 		public static Color BlueViolet => new Color (unchecked ((int)0xFF8A2BE2));
 		public static Color OrangeRed => new Color (unchecked ((int)0xFFFF4500));
 		public static Color Red => new Color (unchecked ((int)0xFFFF0000));
-		public static Color Gray => new Color (unchecked ((int)0xFF808080));
 	}
 	public partial class Bitmap
 	{
@@ -278,15 +267,6 @@ namespace Android.Graphics
 	{
 		public static Bitmap DecodeResource (Android.Content.Res.Resources res, int id) => null;
 		public static Bitmap DecodeFile (string pathName) => null;
-		public static Bitmap DecodeFile (string pathName, Options opts) => null;
-		public static Bitmap DecodeStream (System.IO.Stream stream) => null;
-		public class Options : Java.Lang.Object
-		{
-			public bool InJustDecodeBounds { get; set; }
-			public int InSampleSize { get; set; }
-			public int OutWidth { get; set; }
-			public int OutHeight { get; set; }
-		}
 	}
 	public partial class Canvas
 	{
@@ -298,7 +278,6 @@ namespace Android.Graphics
 		public void DrawPath (Path path, Paint paint) { }
 		public void DrawColor (Color color, PorterDuff.Mode mode) { }
 		public void DrawColor (Color color) { }
-		public void DrawARGB (int a, int r, int g, int b) { }
 	}
 	[Flags] public enum PaintFlags { AntiAlias = 1, FilterBitmap = 2 }
 	public class Paint : Java.Lang.Object
@@ -309,20 +288,14 @@ namespace Android.Graphics
 		public int Alpha { get; set; }
 		public float TextSize { get; set; }
 		public bool AntiAlias { get; set; }
-		public float StrokeWidth { get; set; }
 		public void SetStyle (Style style) { }
 		public void GetTextBounds (string text, int start, int end, Rect bounds) { }
-		public Xfermode SetXfermode (Xfermode xfermode) => xfermode;
-		public void SetARGB (int a, int r, int g, int b) { }
 		public sealed class Style : Java.Lang.Object
 		{
 			public static Style Fill => null;
 			public static Style Stroke => null;
-			public static Style FillAndStroke => null;
 		}
 	}
-	public class Xfermode : Java.Lang.Object { }
-	public class PorterDuffXfermode : Xfermode { public PorterDuffXfermode (PorterDuff.Mode mode) { } }
 	public class PorterDuff : Java.Lang.Object
 	{
 		public sealed class Mode : Java.Lang.Object
@@ -330,7 +303,6 @@ namespace Android.Graphics
 			public static Mode Clear => null;
 			public static Mode SrcIn => null;
 			public static Mode SrcAtop => null;
-			public static Mode Multiply => null;
 		}
 	}
 	public class Path : Java.Lang.Object
@@ -350,21 +322,14 @@ namespace Android.Graphics
 		public int Width () => Right - Left;
 		public int Height () => Bottom - Top;
 	}
-	public partial class Matrix
-	{
-		public bool PostRotate (float degrees) => true;
-	}
 	public partial class RectF
 	{
 		public float Width () => Right - Left;
 		public float Height () => Bottom - Top;
-		public float CenterX () => (Left + Right) / 2;
-		public float CenterY () => (Top + Bottom) / 2;
 	}
 	public class Typeface : Java.Lang.Object
 	{
 		public static Typeface Default => null;
-		public static Typeface DefaultBold => null;
 		public static Typeface CreateFromAsset (Android.Content.Res.AssetManager mgr, string path) => null;
 	}
 }
@@ -385,7 +350,6 @@ namespace Android.Graphics.Drawables
 	{
 		public virtual void SetColorFilter (Android.Graphics.Color color, Android.Graphics.PorterDuff.Mode mode) { }
 		public virtual void SetTint (int tintColor) { }
-		public virtual Drawable Mutate () => this;
 	}
 	public class ColorDrawable : Drawable
 	{
@@ -432,9 +396,7 @@ namespace Android.Locations
 		public const string GpsProvider = "gps", NetworkProvider = "network";
 		public bool IsProviderEnabled (string provider) => false;
 		public void RequestSingleUpdate (string provider, ILocationListener listener, Android.OS.Looper looper) { }
-		public void RequestLocationUpdates (string provider, long minTime, float minDistance, ILocationListener listener) { }
 		public void RemoveUpdates (ILocationListener listener) { }
-		public Location GetLastKnownLocation (string provider) => null;
 		public string GetBestProvider (Criteria criteria, bool enabledOnly) => null;
 	}
 	public sealed class Criteria : Java.Lang.Object
@@ -449,12 +411,7 @@ namespace Android.Locations
 		public Geocoder (Android.Content.Context context) { }
 		public IList<Address> GetFromLocation (double latitude, double longitude, int maxResults) => new List<Address> ();
 	}
-	public class Address : Java.Lang.Object
-	{
-		public string Locality { get; set; }
-		public string CountryName { get; set; }
-		public string GetAddressLine (int index) => null;
-	}
+	public class Address : Java.Lang.Object { }
 }
 
 namespace Android.OS
@@ -515,12 +472,6 @@ namespace Android.Util
 		public static int Debug (string tag, string msg) => 0;
 		public static int Info (string tag, string msg) => 0;
 		public static int Error (string tag, string msg) => 0;
-		public static int Warn (string tag, string msg) => 0;
-	}
-	public enum ComplexUnitType { Px = 0, Dip = 1, Sp = 2 }
-	public static class TypedValue
-	{
-		public static float ApplyDimension (ComplexUnitType unit, float value, DisplayMetrics metrics) => value;
 	}
 }
 
@@ -550,12 +501,7 @@ namespace Android.Views
 		public Android.Content.Res.Resources Resources => null;
 		public void Invalidate () { }
 		public event EventHandler<TouchEventArgs> Touch;
-		public event EventHandler<LongClickEventArgs> LongClick;
-		public void SetPadding (int left, int top, int right, int bottom) { }
-		public void SetOnClickListener (IOnClickListener l) { }
 		public class TouchEventArgs : EventArgs { public bool Handled { get; set; } public MotionEvent Event => null; }
-		public class LongClickEventArgs : EventArgs { public bool Handled { get; set; } }
-		public interface IOnClickListener : IJavaObject { void OnClick (View v); }
 		public static class MeasureSpec
 		{
 			public static int MakeMeasureSpec (int size, MeasureSpecMode mode) => 0;
@@ -572,8 +518,6 @@ namespace Android.Views
 		public void AddView (View child, int width, int height) { }
 		public void AddView (View child, LayoutParams @params) { }
 		public void RemoveView (View view) { }
-		public void RemoveAllViews () { }
-		public virtual void OnViewAdded (View child) { }
 		protected virtual void OnLayout (bool changed, int l, int t, int r, int b) { }
 		public class LayoutParams : Java.Lang.Object
 		{
@@ -585,7 +529,6 @@ namespace Android.Views
 		public class MarginLayoutParams : LayoutParams
 		{
 			public MarginLayoutParams (int width, int height) : base (width, height) { }
-			public void SetMargins (int left, int top, int right, int bottom) { }
 		}
 	}
 	public class LayoutInflater : Java.Lang.Object
@@ -617,12 +560,8 @@ namespace Android.Views
 	public class MenuInflater : Java.Lang.Object { public void Inflate (int menuRes, IMenu menu) { } }
 	public abstract partial class Window : Java.Lang.Object
 	{
-		public void SetSoftInputMode (SoftInput mode) { }
 		public void AddFlags (WindowManagerFlags flags) { }
-		public void ClearFlags (WindowManagerFlags flags) { }
-		public void SetStatusBarColor (Android.Graphics.Color color) { }
 	}
-	[Flags] public enum SoftInput { AdjustResize = 16, StateHidden = 2, AdjustPan = 32 }
 	[Flags] public enum WindowManagerFlags { Fullscreen = 1024, KeepScreenOn = 128, DrawsSystemBarBackgrounds = -2147483648, TranslucentStatus = 67108864 }
 	public enum WindowFeatures { NoTitle = 1, ActionBar = 8 }
 }
@@ -662,16 +601,11 @@ namespace Android.Widget
 		public virtual void SetTextColor (Android.Graphics.Color color) { }
 		public float TextSize { get; set; }
 		public Android.Graphics.Typeface Typeface { get; set; }
-		public void SetTypeface (Android.Graphics.Typeface tf, Android.Graphics.TypefaceStyle style) { }
-		public void SetText (string text, BufferType type) { }
 		public virtual void SetLines (int lines) { }
-		public enum BufferType { Normal = 0, Spannable = 2 }
 	}
 	public partial class ImageView
 	{
 		public void SetImageBitmap (Android.Graphics.Bitmap bm) { }
-		public void SetImageResource (int resId) { }
-		public void SetImageDrawable (Android.Graphics.Drawables.Drawable drawable) { }
 		public void SetColorFilter (Android.Graphics.Color color) { }
 		public void SetColorFilter (Android.Graphics.Color color, Android.Graphics.PorterDuff.Mode mode) { }
 	}
@@ -694,7 +628,6 @@ namespace Android.Widget
 	public class ProgressBar : Android.Views.View
 	{
 		public ProgressBar (Android.Content.Context context) : base (context) { }
-		public bool Indeterminate { get; set; }
 		public Android.Graphics.Drawables.Drawable IndeterminateDrawable { get; set; }
 	}
 	public interface IAdapter : IJavaObject { int Count { get; } }
@@ -752,13 +685,11 @@ namespace Android.Widget
 	public class ListView : AbsListView
 	{
 		public ListView (Android.Content.Context context) : base (context) { }
-		public void SetOnItemClickListener (AdapterView.IOnItemClickListener listener) { }
 	}
 	public class Spinner : AdapterView<ISpinnerAdapter>
 	{
 		public Spinner (Android.Content.Context context) : base (context) { }
 		public override ISpinnerAdapter Adapter { get; set; }
-		public int SelectedItemPosition => 0;
 	}
 	public class SearchView : LinearLayout
 	{
@@ -772,25 +703,16 @@ namespace Android.Widget
 		public void OnActionViewCollapsed () { }
 		public void OnActionViewExpanded () { }
 		public event EventHandler<CloseEventArgs> Close;
-		public event EventHandler<QueryTextChangeEventArgs> QueryTextChange;
-		public event EventHandler<QueryTextSubmitEventArgs> QueryTextSubmit;
 		public interface IOnQueryTextListener : IJavaObject
 		{
 			bool OnQueryTextChange (string newText);
 			bool OnQueryTextSubmit (string query);
 		}
 		public class CloseEventArgs : EventArgs { public bool Handled { get; set; } }
-		public class QueryTextChangeEventArgs : EventArgs { public string NewText => null; public bool Handled { get; set; } }
-		public class QueryTextSubmitEventArgs : EventArgs { public string Query => null; public bool Handled { get; set; } }
 	}
 	public class CheckedTextView : TextView
 	{
 		public CheckedTextView (Android.Content.Context context) : base (context) { }
 		public bool Checked { get; set; }
 	}
-}
-
-namespace Android.Graphics
-{
-	public enum TypefaceStyle { Normal = 0, Bold = 1, Italic = 2 }
 }

@@ -134,7 +134,6 @@ namespace Android.Content
 		public Intent (string action, Android.Net.Uri uri) { data = uri; }
 		/// <summary>The data URI set on the intent (a deep link's); kept as given.</summary>
 		public Android.Net.Uri Data => data;
-		public Intent SetData (Android.Net.Uri data) { this.data = data; return this; }
 		public string Action => null;
 		public Intent SetAction (string action) => this;
 		public Intent PutExtra (string name, int value) => this;

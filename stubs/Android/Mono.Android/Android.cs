@@ -58,7 +58,6 @@ namespace Android.App
 		protected virtual void OnStop () { }
 		protected virtual void OnRestart () { }
 		protected virtual void OnDestroy () { }
-		protected virtual void OnSaveInstanceState (Android.OS.Bundle outState) { }
 		public virtual void OnBackPressed () { }
 		public virtual void Finish () { }
 	}

@@ -69,7 +69,6 @@ namespace Java.IO
 	public abstract class OutputStream : Java.Lang.Object
 	{
 		public virtual void Write (byte[] b, int off, int len) { }
-		public virtual void Flush () { }
 		public virtual void Close () { }
 	}
 	public class FileInputStream : InputStream

@@ -132,14 +132,6 @@ namespace Android.Runtime
 		public string Signature { get; set; }
 		public string Connector { get; set; }
 		public bool DoNotGenerateAcw { get; set; }
-		public int ApiSince { get; set; }
-	}
-
-	[AttributeUsage (AttributeTargets.All)]
-	public sealed class PreserveAttribute : Attribute
-	{
-		public bool AllMembers;
-		public bool Conditional;
 	}
 
 	public class XAPeerMembers : Java.Interop.JniPeerMembers

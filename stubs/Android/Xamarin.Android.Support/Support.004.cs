@@ -10,19 +10,15 @@ namespace Android.Support.V4.App
 		public Android.OS.Bundle Arguments { get; set; }
 		public Android.Content.Res.Resources Resources => null;
 		public FragmentManager FragmentManager => null;
-		public FragmentManager ChildFragmentManager => null;
 		public Android.Views.View View => null;
 		public string Tag => null;
 		public virtual void OnCreate (Android.OS.Bundle savedInstanceState) { }
 		public virtual Android.Views.View OnCreateView (Android.Views.LayoutInflater inflater, Android.Views.ViewGroup container, Android.OS.Bundle savedInstanceState) => null;
-		public virtual void OnViewCreated (Android.Views.View view, Android.OS.Bundle savedInstanceState) { }
-		public virtual void OnActivityCreated (Android.OS.Bundle savedInstanceState) { }
 		public virtual void OnResume () { }
 		public virtual void OnPause () { }
 		public virtual void OnStart () { }
 		public virtual void OnStop () { }
 		public virtual void OnDestroy () { }
-		public virtual void OnDestroyView () { }
 		public virtual void OnActivityResult (int requestCode, int resultCode, Android.Content.Intent data) { }
 		public void StartActivityForResult (Android.Content.Intent intent, int requestCode) { }
 		public void StartActivity (Android.Content.Intent intent) { }
@@ -46,11 +42,8 @@ namespace Android.Support.V4.App
 		public virtual int BackStackEntryCount => 0;
 		public virtual FragmentTransaction BeginTransaction () => null;
 		public virtual Fragment FindFragmentByTag (string tag) => null;
-		public virtual Fragment FindFragmentById (int id) => null;
 		public virtual bool ExecutePendingTransactions () => false;
 		public virtual void AddOnBackStackChangedListener (IOnBackStackChangedListener listener) { }
-		public virtual void RemoveOnBackStackChangedListener (IOnBackStackChangedListener listener) { }
-		public virtual void PopBackStack () { }
 		public interface IOnBackStackChangedListener : IJavaObject { void OnBackStackChanged (); }
 	}
 	public abstract class FragmentTransaction : Java.Lang.Object
@@ -63,7 +56,6 @@ namespace Android.Support.V4.App
 		public virtual FragmentTransaction Remove (Fragment fragment) => this;
 		public virtual FragmentTransaction AddToBackStack (string name) => this;
 		public virtual int Commit () => 0;
-		public virtual int CommitAllowingStateLoss () => 0;
 		public virtual void CommitNow () { }
 	}
 	public partial class FragmentActivity
@@ -99,11 +91,6 @@ namespace Android.Support.V4.Content
 	{
 		public static Android.Net.Uri GetUriForFile (Android.Content.Context context, string authority, Java.IO.File file) => null;
 	}
-	public class ContextCompat : Java.Lang.Object
-	{
-		public static Android.Graphics.Color GetColor (Android.Content.Context context, int id) => default;
-		public static Android.Graphics.Drawables.Drawable GetDrawable (Android.Content.Context context, int id) => null;
-	}
 }
 
 namespace Android.Support.V4.Graphics.Drawable
@@ -113,21 +100,6 @@ namespace Android.Support.V4.Graphics.Drawable
 		public static Android.Graphics.Drawables.Drawable Wrap (Android.Graphics.Drawables.Drawable drawable) => drawable;
 		public static void SetTint (Android.Graphics.Drawables.Drawable drawable, int tint) { }
 		public static Java.Lang.Object Unwrap (Android.Graphics.Drawables.Drawable drawable) => drawable;
-	}
-}
-
-namespace Android.Support.V7.App
-{
-	public partial class AppCompatActivity
-	{
-		public Android.Support.V7.App.ActionBar SupportActionBar => null;
-		public void SetSupportActionBar (Android.Support.V7.Widget.Toolbar toolbar) { }
-	}
-	public abstract class ActionBar : Java.Lang.Object
-	{
-		public virtual string Title { get; set; }
-		public virtual void SetDisplayHomeAsUpEnabled (bool showHomeAsUp) { }
-		public virtual void SetHomeButtonEnabled (bool enabled) { }
 	}
 }
 

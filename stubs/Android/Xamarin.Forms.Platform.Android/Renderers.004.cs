@@ -1,9 +1,7 @@
 // Stand-in for the renderer types of Xamarin.Forms.Platform.Android that 004_MeridianDroid builds on
 // (VisualElementRenderer, PageRenderer, ViewRenderer, ElementChangedEventArgs,
-// ColorExtensions): no Android views exist here, so the renderers keep the element they are given
-// and draw nothing.
+// ColorExtensions): no Android views exist here, so the renderers draw nothing.
 using System;
-using System.ComponentModel;
 
 namespace Xamarin.Forms.Platform.Android
 {
@@ -19,15 +17,7 @@ namespace Xamarin.Forms.Platform.Android
 		protected VisualElementRenderer (global::Android.Content.Context context) : base (context) { }
 		public TElement Element { get; private set; }
 
-		public void SetElement (TElement element)
-		{
-			var old = Element;
-			Element = element;
-			OnElementChanged (new ElementChangedEventArgs<TElement> (old, element));
-		}
-
 		protected virtual void OnElementChanged (ElementChangedEventArgs<TElement> e) { }
-		protected virtual void OnElementPropertyChanged (object sender, PropertyChangedEventArgs e) { }
 		protected virtual Size MinimumSize () => new Size ();
 		public virtual SizeRequest GetDesiredSize (int widthConstraint, int heightConstraint) => new SizeRequest ();
 		protected override void OnLayout (bool changed, int l, int t, int r, int b) { }

@@ -170,7 +170,7 @@ namespace Xamarin.Essentials
 
     public static class AppInfo
     {
-        public static string VersionString => Environment.GetEnvironmentVariable("APP_VERSION") ?? "1.0.0";
+        public static string VersionString => "1.0";
         public static string PackageName => "zalvinia";
         public static string Name => "ZALVINIA";
     }

@@ -425,11 +425,11 @@ namespace ZALVINIA.Tests
             }
         }
 
-        /// <summary>The project's asset tags once loaded with their service records.</summary>
+        /// <summary>The project's asset tags once loaded with their service records, and the maps UpdateProject loads after them.</summary>
         static async Task<List<AssetTag>> AssetTags(AppRun run)
         {
             List<AssetTag> tags = null;
-            await run.Until(() => (tags = RestService._meridianAssetTags)?.Count == 2 && tags.All(t => t.TagDBInfo != null));
+            await run.Until(() => (tags = RestService._meridianAssetTags)?.Count == 2 && tags.All(t => t.TagDBInfo != null) && MeridianGlobals.mapList != null);
             return tags;
         }
 

@@ -276,6 +276,17 @@ namespace ZALVINIA.Tests
         }
 
         [Fact]
+        public async Task MapTilesPageHoldsTheMapViewWithThePagesFlags()
+        {
+            using (var run = await LoggedIn())
+            {
+                var map = (Meridian.Views.MapPage)await TapTile(run, await TapTile(run, Nav(run).RootPage, AppResources.Locator), AppResources.Map);
+                var view = Assert.IsType<MeridianMapView>(map.Content);
+                Assert.Equal((map.ShowPlacemarks, map.ShowFriends, map.ShowAssets), (view.ShowPlacemarks, view.ShowFriends, view.ShowAssets));
+            }
+        }
+
+        [Fact]
         public async Task MapAndDirectionsNeedBluetoothAndTheLocatorTheNetwork()
         {
             using (var platform = new Platform())

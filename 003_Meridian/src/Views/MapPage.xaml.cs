@@ -31,6 +31,7 @@ namespace Meridian.Views
             Title = AppResources.Map;
             Heading = AppResources.Map;
             MP = this;
+            Content = new MeridianMapView { ShowPlacemarks = ShowPlacemarks, ShowFriends = ShowFriends, ShowAssets = ShowAssets };
             // Checked by Text so that construction followed by OnAppearing does not add a second
             // Search button.
             if (!ToolbarItems.Any(t => t.Text == AppResources.Search))

@@ -245,7 +245,7 @@ namespace ZALVINIA.Tests
         }
 
         [Fact]
-        public async Task MapTileOpensTheMapOfTheAppsProjectWhoseToolbarTalksToTheRenderer()
+        public async Task MapTileOpensTheMapViewOfTheAppsProjectWhoseToolbarTalksToTheRenderer()
         {
             var sent = new List<string>();
             MessagingCenter.Subscribe<MeridianMessage>(sent, MeridianMessages.SwitchSearch, m => sent.Add("search"));
@@ -258,6 +258,9 @@ namespace ZALVINIA.Tests
                     Assert.Equal(("<meridian-app-id>", "m1", "<meridian-app-token>"), (MeridianGlobals.APP_KEY, MeridianGlobals.MAP_KEY, MeridianGlobals.AppToken));
                     Assert.Equal(new[] { "Level 1", "Expo" }, MeridianGlobals.mapList.Select(m => m.Name));
                     var map = Assert.IsType<Meridian.Views.MapPage>(await TapTile(run, await TapTile(run, Nav(run).RootPage, AppResources.Locator), AppResources.Map));
+                    // The map itself: the view that the Android head's MapViewRenderer draws, with the page's flags.
+                    var view = Assert.IsType<MeridianMapView>(map.Content);
+                    Assert.Equal((map.ShowPlacemarks, map.ShowFriends, map.ShowAssets), (view.ShowPlacemarks, view.ShowFriends, view.ShowAssets));
                     Assert.Equal(new[] { Meridian.AppResources.Search }, map.ToolbarItems.Select(t => t.Text));
                     await OnMain(() => map.ToolbarItems[0].Command.Execute(null));
                     // The renderer, once it shows directions, asks for a way to close them.
@@ -272,17 +275,6 @@ namespace ZALVINIA.Tests
             {
                 MessagingCenter.Unsubscribe<MeridianMessage>(sent, MeridianMessages.SwitchSearch);
                 MessagingCenter.Unsubscribe<MeridianMessage>(sent, MeridianMessages.CloseDirections);
-            }
-        }
-
-        [Fact]
-        public async Task MapTilesPageHoldsTheMapViewWithThePagesFlags()
-        {
-            using (var run = await LoggedIn())
-            {
-                var map = (Meridian.Views.MapPage)await TapTile(run, await TapTile(run, Nav(run).RootPage, AppResources.Locator), AppResources.Map);
-                var view = Assert.IsType<MeridianMapView>(map.Content);
-                Assert.Equal((map.ShowPlacemarks, map.ShowFriends, map.ShowAssets), (view.ShowPlacemarks, view.ShowFriends, view.ShowAssets));
             }
         }
 

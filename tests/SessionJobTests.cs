@@ -255,6 +255,26 @@ namespace ZALVINIA.Tests
         }
 
         [Fact]
+        public async Task MyAgendaRowsShowTheirTimeAndAnUntickedOneLeavesTheSchedule()
+        {
+            var data = Data(d =>
+            {
+                foreach (var (time, session) in new[] { ("t1", "s1"), ("t2", "s2") })
+                    d["Tables"]["UserSchedule"].AsArray().Add(new JsonObject { ["Id"] = "u1_" + time, ["UserId"] = "u1", ["SessionId"] = session, ["SessionTimeId"] = time, ["UserChoice"] = true });
+            });
+            using (var run = await LoggedIn(data))
+            {
+                var wednesday = await Day(run, await Tile<SessionsTabPage>(run, AppResources.MyAgendaNoBreak), DayOfWeek.Wednesday);
+                var row = (Grid)((ContentView)((ViewCell)((ITemplatedItemsView<Cell>)wednesday.FindByName<ListView>("UserSessionList")).TemplatedItems[0]).View).Content;
+                Assert.Equal("09:00 - 10:00", row.Children.OfType<StackLayout>().Single().Children.OfType<Label>().First().Text);
+                run.AlertAnswer = a => a.Message == AppResources.RemoveFromSchedule;
+                await Device.InvokeOnMainThreadAsync(() => row.Children.OfType<Switch>().Single().IsToggled = false);
+                await run.Until(() => Listed(wednesday).SequenceEqual(new[] { "t2" }) && !wednesday.userSessionsViewModel.IsBusyActivity);
+                Assert.Equal("u1_t2", Booked(run));
+            }
+        }
+
+        [Fact]
         public async Task SurveysListTheUsersOpenSurveysAndOneOpensItsLink()
         {
             using (var run = await LoggedIn())

@@ -86,9 +86,17 @@ namespace ZALVINIA.Views.Navigation.Templates
     /// </summary>
     public class UserSessionTemplate : ViewCell
     {
+        /// <summary>
+        /// Raised when the row's switch is turned; the sender is the card's grid, whose item is the
+        /// row's UserSchedule.
+        /// </summary>
+        public event EventHandler Toggled;
+
         public UserSessionTemplate()
         {
-            View = new UserSessionsCardsListItemTemplate();
+            var card = new UserSessionsCardsListItemTemplate();
+            card.CheckSwitch.Toggled += (s, e) => Toggled?.Invoke(card.CheckSwitch.Parent, e);
+            View = card;
         }
     }
 

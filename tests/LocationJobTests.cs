@@ -425,6 +425,29 @@ namespace ZALVINIA.Tests
             }
         }
 
+        [Fact]
+        public async Task FindAFriendProfileMadeUnderATypedNameIsFoundAtTheNextStart()
+        {
+            string data;
+            using (var platform = new Platform())
+            using (var run = await LoggedIn("sam@example.com", "sam-pw"))
+            {
+                await FriendsPage(run);
+                var vm = FindAFriend.GlobalVM_Manager.FriendsVM;
+                vm.NewFullName = "Max Mustermann";
+                vm.CreateProfileCommand.Execute(null);
+                await run.Until(() => vm.CurrentUser?.Id != null);
+                var rows = run.Server.Rows("LocationSharingUser");
+                data = Example(d => d["Tables"]["LocationSharingUser"] = new JsonArray(rows.ToArray<JsonNode>()));
+            }
+            using (var platform = new Platform())
+            using (var run = await LoggedIn("sam@example.com", "sam-pw", data))
+            {
+                await FriendsPage(run);
+                Assert.Equal("share-sam-key", FindAFriend.GlobalVM_Manager.FriendsVM.CurrentUser?.Key);
+            }
+        }
+
         /// <summary>The project's asset tags once loaded with their service records.</summary>
         static async Task<List<AssetTag>> AssetTags(AppRun run)
         {

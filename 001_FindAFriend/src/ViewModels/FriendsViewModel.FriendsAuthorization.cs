@@ -56,6 +56,8 @@ namespace FindAFriend.ViewModels
         {
             try
             {
+                // Kept under the email LoadUser looks it up by; the name shown lives with the sharing API.
+                user.FullName = LoginManager.AppUser?.Email;
                 CurrentUser = await PersistLocationSharingUser.SaveLocationSharingUser(user);
                 FIRST_USER_LOADED = FIRST_USER_LOADED ?? LoginManager.AppUser?.Email;
                 Authorized();

@@ -448,6 +448,33 @@ namespace ZALVINIA.Tests
             }
         }
 
+        [Fact]
+        public async Task HomeEndsTheListsItLeavesSoOnlyTheNextListAsksForItsNearest()
+        {
+            var data = Example(d =>
+            {
+                var placemarks = d["Meridian"]["Locations"]["<meridian-app-id>"]["Placemarks"].AsArray();
+                placemarks.Add(Placemark("l1", "Room B7", "m1", "lounge"));
+                placemarks.Add(Placemark("c1", "Java Hut", "m1", "cafe"));
+            });
+            using (var platform = new Platform())
+            using (var run = await LoggedIn(data: data))
+            {
+                platform.Location = new GotLocationMessage { MapRef = "m1", CurrentLocation = new Point(290, 220) };
+                platform.Found = new List<PlacemarkSearchResult>();
+                var lounge = await AmenityList(run, "lounge");
+                await run.Until(() => platform.Sent.Contains("type: lounge"));
+                await OnMain(() => ((MainPage)run.App.MainPage).ToolbarItems.Single(t => t.Text == "Home").Command.Execute(null));
+                await run.Until(() => Nav(run).CurrentPage is HomePage);
+                await AmenityList(run, "cafe");
+                await run.Until(() => platform.Sent.Contains("type: cafe"));
+                run.Settle();
+                // The lounge list, gone but not yet collected, has asked once only.
+                Assert.Equal(1, platform.Sent.Count(s => s == "type: lounge"));
+                GC.KeepAlive(lounge);
+            }
+        }
+
         /// <summary>The project's asset tags once loaded with their service records.</summary>
         static async Task<List<AssetTag>> AssetTags(AppRun run)
         {

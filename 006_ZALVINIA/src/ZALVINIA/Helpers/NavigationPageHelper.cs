@@ -33,6 +33,13 @@ namespace ZALVINIA.Helpers
                 if (e.Page is ICleanupPage page)
                     page.Cleanup();
             };
+            // A pop to root (Home, the side menu) removes every page above the root at once.
+            PoppedToRoot += (sender, e) =>
+            {
+                foreach (var popped in ((PoppedToRootEventArgs)e).PoppedPages)
+                    if (popped is ICleanupPage page)
+                        page.Cleanup();
+            };
         }
 
     }

@@ -386,10 +386,13 @@ namespace ZALVINIA.Tests
                 var header = page.FindByName<View>("currentUser");
                 await OnMain(() => header.GestureRecognizers.OfType<TapGestureRecognizer>().Last().SendTapped(header));
                 Assert.IsType<LocationSharingProfilePage>(Nav(run).CurrentPage);
+                vm.NewFullName = "Max Mustermann";
                 vm.CreateProfileCommand.Execute(null);
                 await run.Until(() => vm.CurrentUser?.Id != null);
+                // Kept under the e-mail, which the next start's lookup reads; the typed name went to the sharing API.
                 var row = run.Server.Rows("LocationSharingUser").Single(r => (string)r["FullName"] == "sam@example.com");
                 Assert.Equal((vm.CurrentUser.Id, "share-sam-key"), ((string)row["id"], (string)row["Key"]));
+                Assert.Equal(vm.CurrentUser.Id, (await FindAFriend.Helpers.PersistentProfileManager.Instance.GetPersistentProfile("sam@example.com")).Id);
 
                 await OnMain(() => Nav(run).PopAsync());
                 await Click((await Popup<ConfirmSharingView>(run)).FindByName<Button>("XButton"));
@@ -425,6 +428,33 @@ namespace ZALVINIA.Tests
                 Assert.False(FindAFriend.GlobalVM_Manager.FriendsVM.IsUpdatingLocation || platform.Sharing);
                 Assert.Equal(new[] { FindAFriend.Resx.AppResources.BluetoothOffline + ": " + FindAFriend.Resx.AppResources.BluetoothOfflineMessage,
                     FindAFriend.Resx.AppResources.Offline + ": " + FindAFriend.Resx.AppResources.OfflineMessage }, run.Alerts);
+            }
+        }
+
+        [Fact]
+        public async Task HomeEndsTheListsItLeavesSoOnlyTheNextListAsksForItsNearest()
+        {
+            var data = Example(d =>
+            {
+                var placemarks = d["Meridian"]["Locations"]["<meridian-app-id>"]["Placemarks"].AsArray();
+                placemarks.Add(Placemark("l1", "Room B7", "m1", "lounge"));
+                placemarks.Add(Placemark("c1", "Java Hut", "m1", "cafe"));
+            });
+            using (var platform = new Platform())
+            using (var run = await LoggedIn(data: data))
+            {
+                platform.Location = new GotLocationMessage { MapRef = "m1", CurrentLocation = new Point(290, 220) };
+                platform.Found = new List<PlacemarkSearchResult>();
+                var lounge = await AmenityList(run, "lounge");
+                await run.Until(() => platform.Sent.Contains("type: lounge"));
+                await OnMain(() => ((MainPage)run.App.MainPage).ToolbarItems.Single(t => t.Text == "Home").Command.Execute(null));
+                await run.Until(() => Nav(run).CurrentPage is HomePage);
+                await AmenityList(run, "cafe");
+                await run.Until(() => platform.Sent.Contains("type: cafe"));
+                run.Settle();
+                // The lounge list, gone but not yet collected, has asked once only.
+                Assert.Equal(1, platform.Sent.Count(s => s == "type: lounge"));
+                GC.KeepAlive(lounge);
             }
         }
 

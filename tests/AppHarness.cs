@@ -63,22 +63,29 @@ namespace ZALVINIA.Tests
             Headless.AlertResponder = a => { run.Alerts.Add(a.Title + ": " + a.Message); return run.AlertAnswer(a); };
             Headless.ActionSheetResponder = a => { run.Alerts.Add(a.Title); return run.SheetAnswer(a); };
             Forms.Init(null, null);
-            // A fresh local store for this run: the store manager is one per process.
-            IStoreManager sm = StoreManager.Instance;
-            if (sm.IsInitialized)
-            {
-                await sm.PurgeAllAsync();
-                await ((StoreManager)sm).DeleteDatabaseAsync();
-            }
-            await sm.StopRealTimeClientAsync(); // the last run's live connection (SignalR)
-            // A new store manager, as a new process has: the stores keep the last run's client and tables.
-            typeof(StoreManager).GetField("instance", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
+            await NewStoreManagerAsync();
             MobileServiceClient.DefaultDatabasePath = folder;
             DependencyService.Get<Meridian.Service.AzureDataService>().MobileService = null;
             Host.Program.PointAt(run.Server.Url);
             Headless.Invoke(new Host.HostActivity().Create);
             run.Settle();
             return run;
+        }
+
+        /// <summary>A fresh local store and a new store manager, as a new process has: the store manager is one per
+        /// process, and its stores keep the last run's client and tables.</summary>
+        public static async Task NewStoreManagerAsync()
+        {
+            IStoreManager sm = StoreManager.Instance;
+            if (sm.IsInitialized)
+            {
+                // A store that the last run's sync left holding a table of a client gone since then fails its
+                // purge ("no such table"); the tables are dropped all the same.
+                try { await sm.PurgeAllAsync(); } catch (InvalidOperationException) { }
+                await ((StoreManager)sm).DeleteDatabaseAsync();
+            }
+            await sm.StopRealTimeClientAsync(); // the last run's live connection (SignalR)
+            typeof(StoreManager).GetField("instance", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
         }
 
         public App App => (App)Application.Current;

@@ -29,19 +29,14 @@ namespace ZALVINIA.Tests
             ""User"": [ { ""Id"": ""u1"", ""FirstName"": ""Ann"", ""Draroro"": false, ""BadgeId"": 1001 } ] }
         }";
 
-        /// <summary>The app's StoreManager on the server, with a new client and an empty local store.</summary>
+        /// <summary>A new StoreManager on the server, with an empty local store.</summary>
         static async Task<IStoreManager> Stores(BackendServer server)
         {
             Forms.Init(null, null);
-            IStoreManager sm = StoreManager.Instance;
-            if (sm.IsInitialized)
-            {
-                await sm.PurgeAllAsync();
-                await ((StoreManager)sm).DeleteDatabaseAsync();
-            }
+            await AppRun.NewStoreManagerAsync();
             StoreManager.BackendUrl = server.Url;
             MobileServiceClient.DefaultDatabasePath = Path.Combine(Path.GetTempPath(), "store-tests-" + Guid.NewGuid().ToString("N"));
-            return sm;
+            return StoreManager.Instance;
         }
 
         [Fact]

@@ -442,7 +442,7 @@ namespace FindAFriend.Views
                     // the first button press may complete it.
                     if (popup.PageClosedTaskCompletionSource != null)
                     {
-                        popup.PageClosedTaskCompletionSource.SetResult(true);
+                        popup.PageClosedTaskCompletionSource.TrySetResult(true);
                     }
                 };
 
@@ -450,7 +450,7 @@ namespace FindAFriend.Views
                 {
                     if (popup.PageClosedTaskCompletionSource != null)
                     {
-                        popup.PageClosedTaskCompletionSource.SetResult(false);
+                        popup.PageClosedTaskCompletionSource.TrySetResult(false);
                     }
                 };
 

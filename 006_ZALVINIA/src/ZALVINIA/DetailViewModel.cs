@@ -885,12 +885,12 @@ namespace ZALVINIA
 
                 inputView.ConfirmButtonEventHandler += (s, obj) =>
                 {
-                    popup.PageClosedTaskCompletionSource.SetResult(true);
+                    popup.PageClosedTaskCompletionSource.TrySetResult(true);
                 };
 
                 inputView.CancelButtonEventHandler += (s, obj) =>
                 {
-                    popup.PageClosedTaskCompletionSource.SetResult(false);
+                    popup.PageClosedTaskCompletionSource.TrySetResult(false);
                 };
 
                 await Navigation.PushPopupAsync(popup);
@@ -1010,12 +1010,12 @@ namespace ZALVINIA
 
                 inputView.ConfirmButtonEventHandler += (s, obj) =>
                 {
-                    popup.PageClosedTaskCompletionSource.SetResult(true);
+                    popup.PageClosedTaskCompletionSource.TrySetResult(true);
                 };
 
                 inputView.CancelButtonEventHandler += (s, obj) =>
                 {
-                    popup.PageClosedTaskCompletionSource.SetResult(false);
+                    popup.PageClosedTaskCompletionSource.TrySetResult(false);
                 };
 
                 await Navigation.PushPopupAsync(popup);

@@ -696,8 +696,8 @@ namespace ZALVINIA.ViewModels
                 InputAlertDialogBase<bool> popup = new InputAlertDialogBase<bool>(inputView, 255);
                 // The popup's task completes with the button pressed. The popup is then closed
                 // here rather than by the view.
-                inputView.ConfirmButtonEventHandler += (s, obj) => popup.PageClosedTaskCompletionSource.SetResult(true);
-                inputView.CancelButtonEventHandler += (s, obj) => popup.PageClosedTaskCompletionSource.SetResult(false);
+                inputView.ConfirmButtonEventHandler += (s, obj) => popup.PageClosedTaskCompletionSource.TrySetResult(true);
+                inputView.CancelButtonEventHandler += (s, obj) => popup.PageClosedTaskCompletionSource.TrySetResult(false);
                 await Navigation.PushPopupAsync(popup);
 
                 bool confirm = await popup.PageClosedTask;
@@ -794,8 +794,8 @@ namespace ZALVINIA.ViewModels
                 "Replace", "Cancel");
 
                 InputAlertDialogBase<bool> popup = new InputAlertDialogBase<bool>(inputView, 255);
-                inputView.ConfirmButtonEventHandler += (s, obj) => popup.PageClosedTaskCompletionSource.SetResult(true);
-                inputView.CancelButtonEventHandler += (s, obj) => popup.PageClosedTaskCompletionSource.SetResult(false);
+                inputView.ConfirmButtonEventHandler += (s, obj) => popup.PageClosedTaskCompletionSource.TrySetResult(true);
+                inputView.CancelButtonEventHandler += (s, obj) => popup.PageClosedTaskCompletionSource.TrySetResult(false);
                 await Navigation.PushPopupAsync(popup);
 
                 bool confirm = await popup.PageClosedTask;

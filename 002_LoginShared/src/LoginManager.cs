@@ -28,15 +28,15 @@ namespace LoginShared
 
         public static string AuthString { get; set; }
         /// <summary>
-        /// Raised only from the external-handler callbacks, once every handler in AnyLoginHandlers
-        /// has a LoginResult.
+        /// Raised only from the external-handler callbacks, once every handler in LoginHandlers (or,
+        /// without it, AnyLoginHandlers) has a LoginResult.
         /// </summary>
         public event EventHandler<object> LoginStepsFinished;
         public event EventHandler<LoginResults> Success;
         public event EventHandler<LoginResults> Failure;
         /// <summary>
-        /// Set by LoadCachedCredentials and never reset here, so later external callbacks keep
-        /// suppressing messages.
+        /// Set by LoadCachedCredentials and reset by Login, so external callbacks suppress
+        /// messages only for cached checks.
         /// </summary>
         public bool LoadingCredentials { get; private set; } = false;
 
@@ -208,6 +208,9 @@ namespace LoginShared
             // Replaces an empty or null AnyLoginHandlers with the mock client, so the
             // AnyLoginHandlers branch always has a handler.
             GetLoginHandlers(username);
+            UnregisterHandlers();
+            RegisterHandlers(LoginHandlers, AnyLoginHandlers);
+            LoadingCredentials = false;
             // no handlers ok,  just flag as login and non external
             bool external = false;
             // Fresh lists every attempt; external callbacks write into whichever lists exist when
@@ -275,16 +278,17 @@ namespace LoginShared
         }
 
         /// <summary>
-        /// Completion is judged only over AnyLoginHandlers; failures from handlers in LoginHandlers
-        /// are recorded but never evaluated here.
+        /// Completion is judged over LoginHandlers, or AnyLoginHandlers when there is no
+        /// LoginHandlers list.
         /// </summary>
         private void ExternalLoginHandler_LoginFailed(object sender, LoginResult loginResult)
         {
             LoginErrorResults.Add(loginResult);
-            if (AnyLoginHandlers != null)
+            var handlers = LoginHandlers ?? AnyLoginHandlers;
+            if (handlers != null)
             {
                 bool incomplete = false;
-                foreach (var exthandler in AnyLoginHandlers)
+                foreach (var exthandler in handlers)
                 {
                     // This method never sets the sender's LoginResult, so a failing handler counts
                     // as incomplete unless it sets the value itself.
@@ -308,10 +312,11 @@ namespace LoginShared
         {
             ((ILoginHandler)sender).LoginResult = new LoginResult()
             { Result = true };
-            if (AnyLoginHandlers != null)
+            var handlers = LoginHandlers ?? AnyLoginHandlers;
+            if (handlers != null)
             {
                 bool incomplete = false;
-                foreach (var exthandler in AnyLoginHandlers)
+                foreach (var exthandler in handlers)
                 {
                     if (exthandler.LoginResult == null)
                     {
@@ -417,12 +422,12 @@ namespace LoginShared
         }
 
         /// <summary>
-        /// Any recorded error means failure, even alongside successes; an empty error list means
-        /// success, which needs at least one success result.
+        /// Any recorded error means failure, even alongside successes; an empty error list with at
+        /// least one success result means success.
         /// </summary>
         public void EvaluateLoginResults(bool supressMessage)
         {
-            if (LoginErrorResults.Count > 0)
+            if (LoginErrorResults.Count > 0 || LoginSuccessResults.Count == 0)
             {
                 UserLoggedIn = false;
                 AppUser = null;

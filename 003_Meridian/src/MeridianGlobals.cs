@@ -191,7 +191,7 @@ namespace Meridian
             {
                 // Blocks on the async load with .Result; the first read with an empty cache waits
                 // for the network call on the calling thread.
-                return GetAssetTagList().Result;
+                return Task.Run(() => GetAssetTagList()).Result;
             }
             set
             {

@@ -124,14 +124,15 @@ namespace Meridian.Models
                                                         loadingInvites = false;
                                                         ShareInvites = list;
                                                         // This continues a send that GetCurrentLoadedInvite
-                                                        // started. With no invites on the server it creates
-                                                        // one, and the ShareInvite handler resumes the send.
+                                                        // started. With no invite on the server that has a
+                                                        // share URL it creates one, and the ShareInvite
+                                                        // handler resumes the send.
                                                         // Otherwise SendInvite runs again against the list
                                                         // just stored.
                                                         if (loadingInvitesForSend)
                                                         {
                                                             loadingInvitesForSend = false;
-                                                            if(ShareInvites.Count == 0)
+                                                            if(!ShareInvites.Any(x => x.ShareUrl != null))
                                                             {
                                                                 creatingInviteForSend = true;
                                                                 CreateInvite(LocationSharingAccount.FullName);

@@ -32,7 +32,7 @@ namespace Meridian.Service
 
         public IMobileServiceSyncTable<Project> projectTable;
         /// <summary>
-        /// Never assigned in Initialize, and the store defines no table for AssetTagItem.
+        /// Assigned in Initialize, and the store defines a table for AssetTagItem.
         /// </summary>
         IMobileServiceSyncTable<AssetTagItem> assetTagTable;
         public IMobileServiceSyncTable<TagInfo> tagInfoTable;
@@ -41,13 +41,14 @@ namespace Meridian.Service
 
 
         /// <summary>
-        /// Deletes the local store file and then initializes again. Initialize returns early if the
-        /// current client's sync context is already initialized.
+        /// Deletes the local store file, drops the client and initializes again, so a new client
+        /// and store are built.
         /// </summary>
         public async Task DeleteDB()
         {
             string path = "syncstore.db";
             await DependencyService.Get<ISaveAndLoad>().DeleteFile(path);
+            MobileService = null;
             await Initialize();
         }
         /// <summary>
@@ -78,6 +79,7 @@ namespace Meridian.Service
             store.DefineTable<ServiceHistory>();
             store.DefineTable<Project>();
             store.DefineTable<LocationSharingUser>();
+            store.DefineTable<AssetTagItem>();
             //Initializes the SyncContext using the default IMobileServiceSyncHandler.  
             try
             {
@@ -95,6 +97,7 @@ namespace Meridian.Service
             serviceHistoryTable = MobileService.GetSyncTable<ServiceHistory>();
             projectTable = MobileService.GetSyncTable<Project>();
             locationSharingUserTable = MobileService.GetSyncTable<LocationSharingUser>();
+            assetTagTable = MobileService.GetSyncTable<AssetTagItem>();
         }
 
 
@@ -173,24 +176,30 @@ namespace Meridian.Service
         }
 
         /// <summary>
-        /// async void: callers cannot await this, and exceptions here are not returned to them.
+        /// async void: callers cannot await this, and exceptions are caught and dropped here.
         /// </summary>
         public async void UpdateAssetTagInfo(TagInfo info)
         {
-            await Initialize();
-
-            if (info.Serviced == ServiceState.NotServiced)
+            try
             {
-                info.ServiceDateTime = DateTime.Now;
-            }
-            else
-            {
-                info.ServiceDateTime = null;
-            }
-            await tagInfoTable.UpdateAsync(info);
-            //sync each time we create
+                await Initialize();
 
-            await SyncTagInfoItems();
+                if (info.Serviced == ServiceState.NotServiced)
+                {
+                    info.ServiceDateTime = DateTime.Now;
+                }
+                else
+                {
+                    info.ServiceDateTime = null;
+                }
+                await tagInfoTable.UpdateAsync(info);
+                //sync each time we create
+
+                await SyncTagInfoItems();
+            }
+            catch (Exception)
+            {
+            }
         }
 
         /// <summary>
@@ -204,9 +213,15 @@ namespace Meridian.Service
             {
 
                 await Initialize();
-                // Pending local changes are pushed before the delete is queued. Push errors are
-                // caught and only read, so the item is returned whatever happens.
-                await MobileService.SyncContext.PushAsync();
+                // Pending local changes are pushed before the delete is queued. A failed push does
+                // not stop the delete, and the item is returned whatever happens.
+                try
+                {
+                    await MobileService.SyncContext.PushAsync();
+                }
+                catch (MobileServicePushFailedException)
+                {
+                }
                 await tagInfoTable.DeleteAsync(assetTagItem);
                 if (sync)
                     await SyncTagInfoItems();

@@ -150,8 +150,13 @@ namespace Meridian.Service
                         {
                             _meridianPlacemarks.AddRange(placemarks.Results.ToList());
                         }
-                        // When a page call fails, placemarks is null here, so this throws. The
-                        // catch below then keeps whatever pages were already added.
+                        else
+                        {
+                            // When a page call fails, the pages already added are discarded so
+                            // the next call loads them again.
+                            _meridianPlacemarks.Clear();
+                            break;
+                        }
                         if (!string.IsNullOrEmpty(placemarks.Next))
                         {
                             uri = new Uri(string.Format(placemarks.Next, string.Empty));

@@ -839,6 +839,12 @@ namespace Meridian.Droid
             };
 
             string path = loadContactPhotoThumbnail(uri.ToString(), applicationContext);
+            if (path == null)
+            {
+                return;
+            }
+            try
+            {
             // Downsamples to 100 pixels and applies a circle crop with a 5-pixel "#ff0000" border.
             var drawable = await ImageService.Instance.LoadFile(path).DownSample(100)
                             .Error((exception) =>
@@ -846,6 +852,10 @@ namespace Meridian.Droid
                                  return;
                              })
                              .Transform(new CircleTransformation(5, "#ff0000")).AsBitmapDrawableAsync();
+            if (drawable == null || drawable.Bitmap == null)
+            {
+                return;
+            }
 
             var cropimageuri = getImageUri(applicationContext, drawable.Bitmap);
 
@@ -856,6 +866,11 @@ namespace Meridian.Droid
                 uri = cropimageuri;
             }
             LocationSharing.Shared().UploadUserPhoto(applicationContext, uri, uploadImageCallback);
+            }
+            catch (System.Exception e)
+            {
+                System.Console.WriteLine(e);
+            }
         }
 
         public Android.Net.Uri getImageUri(Context inContext, Android.Graphics.Bitmap inImage)
@@ -1150,13 +1165,10 @@ namespace Meridian.Droid
         {
             using (var rng = System.Security.Cryptography.RandomNumberGenerator.Create())
             {
-                var randomBytes = new byte[4];
+                var randomBytes = new byte[16];
                 rng.GetBytes(randomBytes);
-                // The remainder of dividing by 89999 is between 0 and 89998, so the number is
-                // always from 10000 to 99998 and always has five digits. For example, a raw value
-                // of 123456 leaves 33457, which gives "password43457".
-                int number = 10000 + (int)(BitConverter.ToUInt32(randomBytes, 0) % 89999);
-                return "password" + number.ToString();
+                // The random bytes are written as hexadecimal digits after the "password" prefix.
+                return "password" + BitConverter.ToString(randomBytes).Replace("-", "");
             }
         }
 

@@ -149,6 +149,8 @@ namespace Meridian.Droid
                 {
                     Device.BeginInvokeOnMainThread(async () =>
                     {
+                        try
+                        {
                         Android.Graphics.Bitmap bitmap =
                                                             Android.Graphics.Bitmap.CreateBitmap(Math.Round(Com.Sysanex.Meridian.Internal.Util.Dev.Get().DpToPix(MarkerSize)), Math.Round(Com.Sysanex.Meridian.Internal.Util.Dev.Get().DpToPix(MarkerSize)), conf);
 
@@ -178,6 +180,11 @@ namespace Meridian.Droid
                             Android.Graphics.Bitmap final = Android.Graphics.Bitmap.CreateScaledBitmap(resultBitmap.Bitmap, Com.Sysanex.Meridian.Internal.Util.Dev.Get().DpToPix(MarkerSize), Com.Sysanex.Meridian.Internal.Util.Dev.Get().DpToPix(MarkerSize), true);
                             this.bitmap = final;
                             Invalidate(true);
+                        }
+                        }
+                        catch (Exception exception)
+                        {
+                            System.Console.WriteLine(exception);
                         }
                     });
                 }

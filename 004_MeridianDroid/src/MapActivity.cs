@@ -94,7 +94,7 @@ namespace Meridian.Droid
                         {
                             friendList.Add(((Friend)item));
                         }
-                        renderFriends(friendList);
+                        Device.BeginInvokeOnMainThread(() => renderFriends(friendList));
                     }
 
                 };
@@ -321,6 +321,11 @@ namespace Meridian.Droid
 			    request.Cancel();
 			    request = null;
 		    }
+		    if (friendsTimer != null)
+		    {
+			    friendsTimer.Cancel();
+			    friendsTimer = null;
+		    }
 		    if( mel != null ) 
 		    { 
                 mel.mapFragment = null;
@@ -477,7 +482,8 @@ namespace Meridian.Droid
                     // The Meridian search screen returns its result under this extra key.
                     var searchResult = data.GetSerializableExtra("meridian.SearchResultKey");
 
-                    if (searchResult is DirectionsStartSearchResult)
+                    // Directions go to the pending destination, so there must be one.
+                    if (searchResult is DirectionsStartSearchResult && MeridianGlobals.GetMapPlacemark != null)
                     {
                         DirectionsStartSearchResult para = (DirectionsStartSearchResult)data.GetSerializableExtra("meridian.SearchResultKey");
 						

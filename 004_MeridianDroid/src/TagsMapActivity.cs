@@ -887,7 +887,7 @@ namespace Meridian.Droid
                         {
                             javaRaw.Add(t1);
                         }
-                        renderFriends(javaRaw);
+                        Device.BeginInvokeOnMainThread(() => renderFriends(javaRaw));
                     }
                 };
 

@@ -180,7 +180,7 @@ PLACEMARK_PICKER_CODE = 42,
                             // a non-numeric value throws, and the outer catch then skips the rest
                             // of this method's marker work.
                             for (int i = 0; i < area.Length; i += 2) {
-                                PointF data = new PointF(Convert.ToSingle(area[i]), Convert.ToSingle(area[i + 1]));
+                                PointF data = new PointF(Convert.ToSingle(area[i], CultureInfo.InvariantCulture), Convert.ToSingle(area[i + 1], CultureInfo.InvariantCulture));
                                 points.Add(data);
                             }
                             PolygonMarker pm = new PolygonMarker(Context, mapFragment.MapView.MapInfo, sp, points);
@@ -211,8 +211,9 @@ PLACEMARK_PICKER_CODE = 42,
             // the new map finishes rendering.
             if (appearing) {
                 appearing = false;
-                if (mapFragment.MapView.MapKey.Id != GetCurrentMap().Id) {
-                    mapFragment.MapView.MapKey = GetCurrentMap();
+                var currentMap = GetCurrentMap();
+                if (mapFragment.MapView.MapKey.Id != currentMap.Id) {
+                    mapFragment.MapView.MapKey = currentMap;
                     return;
                 }
             }
@@ -1418,11 +1419,10 @@ PLACEMARK_PICKER_CODE = 42,
             }
             try {
                 mapFragment.MapView.CommitTransaction(builder.Build());
-                // This blocks the calling thread for 3 s after every batch. The indicator is
-                // hidden only when the commit succeeds; if the commit throws, the indicator stays
-                // visible.
-                Java.Lang.Thread.Sleep(3000); //so that we have time to show the tags on the map.
-                activityIndicator.Visibility = ViewStates.Invisible;
+                // The indicator is hidden 3 s after every batch, on the UI thread, so the calling
+                // thread is not held. It is hidden only when the commit succeeds; if the commit
+                // throws, the indicator stays visible.
+                activityIndicator.PostDelayed(() => activityIndicator.Visibility = ViewStates.Invisible, 3000); //so that we have time to show the tags on the map.
             } catch (System.Exception ex) {
                 Android.Util.Log.Debug("Map Update", "Commit Failed: " + ex.Message);
             }
@@ -1576,11 +1576,13 @@ PLACEMARK_PICKER_CODE = 42,
 
         protected override void OnDetachedFromWindow() {
             DoDisappearing();
+            base.OnDetachedFromWindow();
         }
 
 
 
         protected override void OnAttachedToWindow() {
+            base.OnAttachedToWindow();
 
             if (mapFragment != null) {
 
@@ -1597,11 +1599,12 @@ PLACEMARK_PICKER_CODE = 42,
         /// for the target map, with the label and levels control hidden, and registered globally.
         /// </summary>
         private void SetCurrentMap() {
-            if (mapFragment.MapView.MapKey.Id == GetCurrentMap().Id) {
-                mapFragment.MapView.MapKey = GetCurrentMap();
+            var currentMap = GetCurrentMap();
+            if (mapFragment.MapView.MapKey.Id == currentMap.Id) {
+                mapFragment.MapView.MapKey = currentMap;
             } else {
                 var mapActivationFragmentBuilder = new MapFragment.Builder()
-                    .SetMapKey(GetCurrentMap());
+                    .SetMapKey(currentMap);
                 mapActivationFragmentBuilder.SetMapOptions(
                     new MapOptions(MapOptions.DefaultOptions) {
                         HideMapLabel = true,
@@ -1671,17 +1674,9 @@ PLACEMARK_PICKER_CODE = 42,
                 mapFragment.SetDirectionsEventListener(this);
 
 
-                ((ImageView)this._view.FindViewById(Resource.Id.oneImgView)).Click += (sender, args) => {
-
-                    if ((mapFragment.MapView.LevelPickerControl != null)) {
-                        mapFragment.MapView.LevelPickerControl.Expanded = !(mapFragment.MapView.LevelPickerControl.Expanded);
-                        if (mapFragment.MapView.LevelPickerControl.Expanded) {
-                            mapFragment.MapView.LevelPickerControl.Visibility = ViewStates.Visible;
-                        } else {
-                            mapFragment.MapView.LevelPickerControl.Visibility = ViewStates.Invisible;
-                        }
-                    }
-                };
+                var oneImgView = (ImageView)this._view.FindViewById(Resource.Id.oneImgView);
+                oneImgView.Click -= OneImgViewOnClick;
+                oneImgView.Click += OneImgViewOnClick;
 
                 if (mapFragment.MapView != null) {
 
@@ -1778,6 +1773,10 @@ PLACEMARK_PICKER_CODE = 42,
 
 
 
+        private void OneImgViewOnClick(object sender, EventArgs args) {
+            ToggleLevelPicker();
+        }
+
         private void ToggleLevelPicker() {
             if ((mapFragment.MapView.LevelPickerControl != null)) {
                 mapFragment.MapView.LevelPickerControl.Expanded = !(mapFragment.MapView.LevelPickerControl.Expanded);
@@ -1838,11 +1837,11 @@ PLACEMARK_PICKER_CODE = 42,
                     activityIndicator.Visibility = ViewStates.Visible;
                     if (string.IsNullOrEmpty(term)) {
                         // An empty term lists placemarks. Otherwise the term is combined with the
-                        // kind filters; for example, "desk" becomes "desk AND kind=placemark OR
-                        // kind=assetbeacon". At most 10 results are requested.
+                        // kind filters; for example, "desk" becomes "desk AND (kind=placemark OR
+                        // kind=assetbeacon)". At most 10 results are requested.
                         term = "kind=placemark";
                     } else {
-                        term = term + " AND kind=placemark OR kind=assetbeacon";
+                        term = term + " AND (kind=placemark OR kind=assetbeacon)";
                     }
                     searchQuery = new Com.Sysanex.Meridian.Search.Search.Builder()
                         .SetQuery(term)
@@ -2026,7 +2025,7 @@ PLACEMARK_PICKER_CODE = 42,
                             bool aexists = friends.Any(friend => item.Key == friend.Key);
 
                             var val2 = item.IsInSameMapAndSharing(mapView.MapKey);
-                            var res = !aexists && !val2;
+                            var res = !aexists || !val2;
                             return res;
                         });
                     System.Console.WriteLine("Friends Removing Count {0}", friendsToRemove.Count);
@@ -2203,11 +2202,12 @@ PLACEMARK_PICKER_CODE = 42,
             activityIndicator.Visibility = ViewStates.Visible;
             // The two tasks are not ordered by any lock. Only the 1 s pause in the second one lets
             // the removal commit first.
+            var markerSnapshot = tagMarkers.Values.ToList();
             Task.Run(() => {
                 var builder = new Transaction.Builder()
                     .SetType(Transaction.Type.Remove);
 
-                foreach (var tagMarker in tagMarkers.Values) {
+                foreach (var tagMarker in markerSnapshot) {
                     builder.AddMarker(tagMarker);
                 }
                 mapFragment.MapView.CommitTransaction(builder.Build());
@@ -2216,7 +2216,7 @@ PLACEMARK_PICKER_CODE = 42,
                 var builder = new Transaction.Builder()
                 .SetType(Transaction.Type.Update);
                 Java.Lang.Thread.Sleep(1000);
-                foreach (var tagMarker in tagMarkers.Values) {
+                foreach (var tagMarker in markerSnapshot) {
                     // Only markers on the shown map are shown again.
                     if (mapFragment.MapView.MapKey.Id == tagMarker.Info.MapRef) {
                         tagMarker.visible = true;
@@ -2334,7 +2334,9 @@ PLACEMARK_PICKER_CODE = 42,
                 try {
                     mapFragment.MapView.CommitTransaction(builder.Build());
                     Java.Lang.Thread.Sleep(1000);
-                    activityIndicator.Visibility = ViewStates.Invisible;
+                    Device.BeginInvokeOnMainThread(() => {
+                        activityIndicator.Visibility = ViewStates.Invisible;
+                    });
                 } catch (System.Exception ex) {
                     Android.Util.Log.Debug("Map Update", "Commit Failed: " + ex.Message);
                 }

@@ -121,6 +121,8 @@ namespace Meridian.Droid
         View _view;
         Directions directions;
         LocationSharingMarker currentSelectedFriendMarker;
+        bool levelPickerClickHooked;
+        Action<SwitchLocationUpdateInfo> switchLocationUpdatesHandler;
 
         public MapViewRenderer(Context context) : base(context)
         {
@@ -175,9 +177,9 @@ namespace Meridian.Droid
 
                             for (int i = 0; i < parts.Length; i = i + 2)
                             {
-                                // Convert.ToSingle uses the current culture. In a culture that
-                                // uses a comma as the decimal mark, "1.5" is not read as 1.5.
-                                PointF point = new PointF(Convert.ToSingle(parts[i]), Convert.ToSingle(parts[i + 1]));
+                                // Convert.ToSingle uses the invariant culture, so "1.5" is read
+                                // as 1.5 in every locale.
+                                PointF point = new PointF(Convert.ToSingle(parts[i], CultureInfo.InvariantCulture), Convert.ToSingle(parts[i + 1], CultureInfo.InvariantCulture));
                                 points.Add(point);
                             }
                             var pgm = new PolygonMarker(Context, mapFragment.MapView.MapInfo, pm, points);
@@ -730,7 +732,7 @@ namespace Meridian.Droid
             Task.Run(async () =>
             {
                 Java.Lang.Thread.Sleep(1300);
-                mapFragment?.MapView?.ScrollToRect(zoomRect, true);
+                Device.BeginInvokeOnMainThread(() => mapFragment?.MapView?.ScrollToRect(zoomRect, true));
             });
         }
 
@@ -1441,7 +1443,7 @@ namespace Meridian.Droid
                 {
                     //Removing friends
                     var removedFriends = friendsList.FindAll(item => item.Location != null && userSharing && CurrentLocation != null ?
-                        (!friends.Any(friend => item.Key == friend.Key) && !item.IsInSameMapAndSharing(mapView.MapKey)) : true);
+                        (!friends.Any(friend => item.Key == friend.Key) || !item.IsInSameMapAndSharing(mapView.MapKey)) : true);
 
                     System.Diagnostics.Debug.WriteLine("Friends Removing Count {0}", removedFriends.Count);
 
@@ -1531,7 +1533,7 @@ namespace Meridian.Droid
                         if (friendMarkers[friend.Key] is LocationSharingMarker)
                         {
                             var marker = friendMarkers[friend.Key] as LocationSharingMarker;
-                            foreach (SharingFriend sf in listFriendsApi)
+                            foreach (SharingFriend sf in listFriendsApi ?? new List<SharingFriend>())
                             {
                                 if (sf.id == marker.getFriendId())
                                 {
@@ -1749,7 +1751,7 @@ namespace Meridian.Droid
                 // switched. It runs only when the project uses location sharing and ShowFriends is
                 // set. When the upload service is not running, it removes the friend markers
                 // before cancelling, so none are left on the map.
-                MessagingCenter.Subscribe<SwitchLocationUpdateInfo>(this, MeridianMessages.SwitchLocationUpdates, (locationUpdateInfo) =>
+                switchLocationUpdatesHandler = (locationUpdateInfo) =>
                 {
                     System.Diagnostics.Debug.WriteLine("Sharing is {0}", locationUpdateInfo);
 
@@ -1795,7 +1797,8 @@ namespace Meridian.Droid
                         }
 
                     }
-                });
+                };
+                MessagingCenter.Subscribe<SwitchLocationUpdateInfo>(this, MeridianMessages.SwitchLocationUpdates, switchLocationUpdatesHandler);
 
             }
 
@@ -2023,23 +2026,26 @@ namespace Meridian.Droid
             mapFragment.SetDirectionsEventListener(this);
 
             var oneImageView = (ImageView)_view.FindViewById<ImageView>(Resource.Id.oneImgView);
-            // A new handler is added on every attach and none is ever removed, so each attach adds
-            // one more toggle. An even number of handlers cancels itself out.
-            oneImageView.Click += (object sender, EventArgs args) =>
+            // The same view is kept across attaches, so the handler is added only once.
+            if (!levelPickerClickHooked)
             {
-                if (mapFragment.MapView.LevelPickerControl != null)
+                levelPickerClickHooked = true;
+                oneImageView.Click += (object sender, EventArgs args) =>
                 {
-                    mapFragment.MapView.LevelPickerControl.Expanded = !mapFragment.MapView.LevelPickerControl.Expanded;
-                    if (mapFragment.MapView.LevelPickerControl.Expanded)
+                    if (mapFragment.MapView.LevelPickerControl != null)
                     {
-                        mapFragment.MapView.LevelPickerControl.Visibility = ViewStates.Visible;
+                        mapFragment.MapView.LevelPickerControl.Expanded = !mapFragment.MapView.LevelPickerControl.Expanded;
+                        if (mapFragment.MapView.LevelPickerControl.Expanded)
+                        {
+                            mapFragment.MapView.LevelPickerControl.Visibility = ViewStates.Visible;
+                        }
+                        else
+                        {
+                            mapFragment.MapView.LevelPickerControl.Visibility = ViewStates.Invisible;
+                        }
                     }
-                    else
-                    {
-                        mapFragment.MapView.LevelPickerControl.Visibility = ViewStates.Invisible;
-                    }
-                }
-            };
+                };
+            }
 
             if (mapFragment.MapView != null)
             {
@@ -2150,6 +2156,12 @@ namespace Meridian.Droid
                 });
             });
 
+            if (switchLocationUpdatesHandler != null)
+            {
+                MessagingCenter.Unsubscribe<SwitchLocationUpdateInfo>(this, MeridianMessages.SwitchLocationUpdates);
+                MessagingCenter.Subscribe<SwitchLocationUpdateInfo>(this, MeridianMessages.SwitchLocationUpdates, switchLocationUpdatesHandler);
+            }
+
             MessagingCenter.Subscribe<ShowMapSelector>(this, "ShowMapSelector", (selector) =>
             {
                 ToggleLevelPicker();
@@ -2252,9 +2264,9 @@ namespace Meridian.Droid
                     }
                     else
                     {
-                        // With no brackets the query reads as given: the term AND placemarks, OR
-                        // asset beacons.
-                        term = term + " AND kind=placemark OR kind=assetbeacon";
+                        // The brackets group the kinds, so the term applies to placemarks and
+                        // asset beacons alike.
+                        term = term + " AND (kind=placemark OR kind=assetbeacon)";
                     }
 
                     // Build the search request
@@ -2474,10 +2486,9 @@ namespace Meridian.Droid
             try
             {
                 mapFragment.MapView.CommitTransaction(tagBuilder.Build());
-                // This callback sleeps 3 s before hiding the spinner, so the callback thread is
-                // held for that time.
-                Java.Lang.Thread.Sleep(3000);
-                activityIndicator.Visibility = ViewStates.Invisible;
+                // The spinner is hidden 3 s later on the UI thread, so the callback thread is
+                // not held.
+                activityIndicator.PostDelayed(() => activityIndicator.Visibility = ViewStates.Invisible, 3000);
             }
             catch (Exception ec)
             {
@@ -2771,7 +2782,7 @@ namespace Meridian.Droid
                 {
                     mapFragment.MapView.CommitTransaction(tagBuilder.Build());
                     Java.Lang.Thread.Sleep(1000);
-                    activityIndicator.Visibility = ViewStates.Invisible;
+                    Device.BeginInvokeOnMainThread(() => activityIndicator.Visibility = ViewStates.Invisible);
                 }
                 catch (Exception ec)
                 {
@@ -3138,20 +3149,24 @@ namespace Meridian.Droid
 
         /// <summary>
         /// If the target map is in the same app as the current map, only the MapKey is swapped.
-        /// Otherwise a new fragment is built. GetCurrentMap is called more than once here, and each
-        /// call can clear currentMapID.
+        /// Otherwise a new fragment is built and placed in the map frame. GetCurrentMap is called
+        /// once here, because each call can clear currentMapID.
         /// </summary>
         void SetCurrentMap()
         {
-            if (mapFragment.MapView.MapKey.Parent.Id == GetCurrentMap().Parent.Id)
+            var currentMap = GetCurrentMap();
+            if (mapFragment.MapView.MapKey.Parent.Id == currentMap.Parent.Id)
             {
-                mapFragment.MapView.MapKey = GetCurrentMap();
+                mapFragment.MapView.MapKey = currentMap;
             }
             else
             {
-                var builder = new MapFragment.Builder().SetMapKey(GetCurrentMap());
+                var builder = new MapFragment.Builder().SetMapKey(currentMap);
                 mapFragment = builder.Build();
                 MeridianManagerAndroid.MapFragment = mapFragment;
+                var ft = activity.SupportFragmentManager.BeginTransaction();
+                ft.Replace(fr.Id, mapFragment);
+                ft.Commit();
             }
         }
 

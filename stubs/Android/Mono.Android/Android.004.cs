@@ -500,6 +500,7 @@ namespace Android.Views
 		public int Height => 0;
 		public Android.Content.Res.Resources Resources => null;
 		public void Invalidate () { }
+		public bool PostDelayed (Action action, long delayMillis) => false;
 		public event EventHandler<TouchEventArgs> Touch;
 		public class TouchEventArgs : EventArgs { public bool Handled { get; set; } public MotionEvent Event => null; }
 		public static class MeasureSpec

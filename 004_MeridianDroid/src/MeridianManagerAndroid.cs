@@ -556,9 +556,18 @@ namespace Meridian.Droid
 
             System.Threading.Thread RadaeeThread = new System.Threading.Thread(delegate () { 
             //Gets reverse geocoded address
-                Geocoder gcd = new Geocoder(appContext);
-                var matches = gcd.GetFromLocation(location.Latitude, location.Longitude, 5);
-                foreach (Android.Locations.Address currentLocation in matches)
+                try
+                {
+                    Geocoder gcd = new Geocoder(appContext);
+                    var matches = gcd.GetFromLocation(location.Latitude, location.Longitude, 5);
+                    if (matches != null)
+                    {
+                        foreach (Android.Locations.Address currentLocation in matches)
+                        {
+                        }
+                    }
+                }
+                catch (Java.IO.IOException)
                 {
                 }
 

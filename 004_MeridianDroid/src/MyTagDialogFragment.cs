@@ -29,6 +29,10 @@ namespace Meridian.Droid
         Com.Sysanex.Meridian.Tags.TagBeacon tb;
         IUpdateMarker updateMarker;
         string userName;
+        public MyTagDialogFragment()
+        {
+        }
+
         public MyTagDialogFragment(TagLocationMarker tagLocationMarker)
         {
             this.tagLocationMarker = tagLocationMarker;
@@ -45,12 +49,21 @@ namespace Meridian.Droid
         {
             base.OnCreate(savedInstanceState);
             _clickCount = 0;
+            if (tagLocationMarker == null)
+            {
+                ShowsDialog = false;
+                Dismiss();
+            }
         }
 
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container,
             Bundle savedInstanceState)
         {
             base.OnCreate(savedInstanceState);
+            if (tagLocationMarker == null)
+            {
+                return null;
+            }
             var view = inflater.Inflate(Resource.Layout.layout_asset_dialog, container, false);
 
 

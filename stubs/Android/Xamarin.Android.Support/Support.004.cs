@@ -30,6 +30,7 @@ namespace Android.Support.V4.App
 		public virtual void Show (FragmentManager manager, string tag) { }
 		public virtual int Show (FragmentTransaction transaction, string tag) => 0;
 		public Android.App.Dialog Dialog => null;
+		public bool ShowsDialog { get; set; }
 	}
 	public class ListFragment : Fragment
 	{

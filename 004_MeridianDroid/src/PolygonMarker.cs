@@ -41,9 +41,8 @@ namespace Meridian.Droid
                     int w = 100;
                     int h = 100;
 
-                    // The bounds scan starts at index 1, so the first vertex does not affect the
-                    // bounds.
-                    for (int i = 1; i < Polygon.Count; i++)
+                    // The bounds scan covers every vertex, including the first.
+                    for (int i = 0; i < Polygon.Count; i++)
                     {
                         if (Polygon[i].X > width)
                         {
@@ -148,17 +147,16 @@ namespace Meridian.Droid
             ScaleFixedToMap = true;
             singlePlacemark = placemark;
 
-            // Minimums start at 5000 here but at Single.MaxValue in the Bitmap getter, so the two
-            // can differ for points beyond 5000.
-            float pointX = 5000;
-            float pointY = 5000;
+            // Minimums start at Single.MaxValue here as in the Bitmap getter.
+            float pointX = Single.MaxValue;
+            float pointY = Single.MaxValue;
             float width = 0;
             float height = 0;
 
             int w = 100;
             int h = 100;
 
-            for (int i = 1; i < Polygon.Count; i++)
+            for (int i = 0; i < Polygon.Count; i++)
             {
                 if (Polygon[i].X > width)
                 {

@@ -147,15 +147,15 @@ namespace Meridian.Droid
 					searchQuery.Cancel();
 				}
 				// An empty term lists placemarks only; a typed term is combined with the kind
-				// filters, e.g. "lobby" becomes "lobby AND kind=placemark OR kind=assetBeacon OR
-				// kind=map".
+				// filters, e.g. "lobby" becomes "lobby AND (kind=placemark OR kind=assetBeacon OR
+				// kind=map)".
 				if (string.IsNullOrEmpty(term))
 				{
 					term = "kind=placemark";
 				}
                 else
                 {
-                  term += " AND kind=placemark OR kind=assetBeacon OR kind=map";
+                  term += " AND (kind=placemark OR kind=assetBeacon OR kind=map)";
                 }
 
 				// At most 10 results are requested per query.

@@ -100,6 +100,13 @@ namespace Meridian.Droid
 			_view.Layout(0, 0, r - l, b - t);
 		}
 
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing)
+				MessagingCenter.Unsubscribe<ClosePage>(this, "ClosePage");
+			base.Dispose(disposing);
+		}
+
 		private int ConvertPixelsToDp(float pixelValue)
 		{
 			// Dividing by density gives dp, e.g. 1080 px at density 3.0 is 360 dp; the fraction is

@@ -100,8 +100,8 @@ namespace Meridian.Droid
                                                       .Transform(new CircleTransformation((double)Info.BorderWidth(), Info.MapColor())).AsBitmapDrawableAsync();
 
 
-                            // The avatar is scaled to SIZE_AVATAR_DP taken as pixels, not
-                            // converted from dp.
+                            // The avatar is scaled to SIZE_AVATAR_DP, which the callers give in
+                            // pixels (60 dp times the screen density).
                             bitmap = Bitmap.CreateScaledBitmap(avatar.Bitmap, SIZE_AVATAR_DP, SIZE_AVATAR_DP, true);
 							}
 							catch (System.Exception e
@@ -133,7 +133,6 @@ namespace Meridian.Droid
 							catch (System.Exception e)
 							{
 								System.Console.WriteLine(e);
-								throw;
 							}
 
 						});

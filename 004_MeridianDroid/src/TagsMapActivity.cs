@@ -151,8 +151,7 @@ namespace Meridian.Droid
 
 
                 // An unknown tag gets a marker only when its name appears in AssetTagList. If no
-                // entry matches, tagMarkerVal stays null and null is still passed to AddMarker
-                // below.
+                // entry matches, tagMarkerVal stays null and the tag is skipped.
                 if (tagMarkerVal == null)
                 {
                     //Look at the AssetTagList...
@@ -199,7 +198,10 @@ namespace Meridian.Droid
                     PointF newPoint = tag.Location.Point;
                     tagMarkerVal.SetPosition(newPoint.X, newPoint.Y);
                 }
-                builder.AddMarker(tagMarkerVal);
+                if (tagMarkerVal != null)
+                {
+                    builder.AddMarker(tagMarkerVal);
+                }
             }
             // A failed update commit is only logged, so one bad batch does not crash the tag
             // stream callback.
@@ -326,7 +328,7 @@ namespace Meridian.Droid
 
         /// <summary>
         /// The location request is cancelled and listeners are detached before the base call, so no
-        /// callback reaches a paused activity. The friends timer is not cancelled here.
+        /// callback reaches a paused activity. The friends timer is cancelled here too.
         /// </summary>
         protected override void OnPause()
         {
@@ -347,6 +349,11 @@ namespace Meridian.Droid
             {
                 tagStream.StopUpdatingTags();
             }
+            if (friendsTimer != null)
+            {
+                friendsTimer.Cancel();
+                friendsTimer = null;
+            }
             base.OnPause();
         }
 
@@ -359,8 +366,8 @@ namespace Meridian.Droid
             Log.Info(tag, "MapEventListener_Loaded");
             if (GotoSinglePlacemark != null)
             {
-                // Asset tags are zoomed to by their stored X and Y. The pending target is not
-                // cleared here, so it applies again on the next load.
+                // Asset tags are zoomed to by their stored X and Y, and the pending target is
+                // then cleared.
                 if (GotoSinglePlacemark is AssetTag)
                 {
                     var tempTag = (AssetTag) GotoSinglePlacemark;
@@ -369,6 +376,8 @@ namespace Meridian.Droid
                     float y = Convert.ToSingle(tempTag.Y);
                     var zoomRect = new RectF((x - zoomSize), (y - zoomSize), (x + zoomSize), (y + zoomSize));
                     ZoomToRectangle(zoomRect);
+                    GotoSinglePlacemark = null;
+                    MeridianGlobals.ZoomToLocation = null;
                 }
                 else if (!string.IsNullOrEmpty(GotoSinglePlacemark.Name))
                 {

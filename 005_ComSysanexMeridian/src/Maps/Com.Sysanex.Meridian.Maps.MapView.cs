@@ -443,7 +443,7 @@ namespace Com.Sysanex.Meridian.Maps {
 
         /// <summary>
         /// The implementor is held only through a weak reference, so once nothing else holds it the
-        /// getter returns null and the setter below builds a fresh one.
+        /// getter returns null and the setter below looks up the installed one.
         /// </summary>
         IMarkerEventListenerImplementor ImplMarkerForPlacemark {
             get { return weak_implementor_MarkerForPlacemark == null ? null : weak_implementor_MarkerForPlacemark.Target as IMarkerEventListenerImplementor; }
@@ -469,9 +469,9 @@ namespace Com.Sysanex.Meridian.Maps {
             set {
                 var __h = ImplMarkerForPlacemark;
                 if (__h == null) {
-                    // The new implementor is only stored here; this setter does not pass it to any
-                    // Java setter, unlike the event accessors.
-                    __h = new IMarkerEventListenerImplementor (this);
+                    // The implementor installed through SetMarkerEventListener is used, as by the
+                    // event accessors; it is created and installed if needed.
+                    __h = __GetInstalledIMarkerEventListenerImplementor ();
                     ImplMarkerForPlacemark = __h;
                 }
                 __h.MarkerForPlacemarkHandler = value;
@@ -479,8 +479,8 @@ namespace Com.Sysanex.Meridian.Maps {
         }
 
         /// <summary>
-        /// Same weak-reference pattern as the placemark marker slot, but with its own reference, so
-        /// the two marker callbacks get separate implementors.
+        /// Same weak-reference pattern as the placemark marker slot, with its own reference to the
+        /// same installed implementor.
         /// </summary>
         IMarkerEventListenerImplementor ImplMarkerForSelectedMarker {
             get { return weak_implementor_MarkerForSelectedMarker == null ? null : weak_implementor_MarkerForSelectedMarker.Target as IMarkerEventListenerImplementor; }
@@ -504,7 +504,7 @@ namespace Com.Sysanex.Meridian.Maps {
             set {
                 var __h = ImplMarkerForSelectedMarker;
                 if (__h == null) {
-                    __h = new IMarkerEventListenerImplementor (this);
+                    __h = __GetInstalledIMarkerEventListenerImplementor ();
                     ImplMarkerForSelectedMarker = __h;
                 }
                 __h.MarkerForSelectedMarkerHandler = value;
@@ -590,11 +590,22 @@ namespace Com.Sysanex.Meridian.Maps {
 
         /// <summary>
         /// Creates a marker listener implementor for the marker events; the two marker properties
-        /// build their own instances directly.
+        /// use the same one through __GetInstalledIMarkerEventListenerImplementor.
         /// </summary>
         IMarkerEventListenerImplementor __CreateIMarkerEventListenerImplementor ()
         {
             return new IMarkerEventListenerImplementor (this);
+        }
+
+        IMarkerEventListenerImplementor __GetInstalledIMarkerEventListenerImplementor ()
+        {
+            var __h = weak_implementor_SetMarkerEventListener == null ? null : weak_implementor_SetMarkerEventListener.Target as IMarkerEventListenerImplementor;
+            if (__h == null) {
+                __h = __CreateIMarkerEventListenerImplementor ();
+                weak_implementor_SetMarkerEventListener = new WeakReference (__h, true);
+                SetMarkerEventListener (__h);
+            }
+            return __h;
         }
 
         [global::Android.Runtime.Register ("com/sysanex/meridian/maps/MapView$DirectionsEventListener", DoNotGenerateAcw=true)]

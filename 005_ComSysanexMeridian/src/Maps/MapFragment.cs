@@ -1559,8 +1559,8 @@ namespace Com.Sysanex.Meridian.Maps {
 		}
 
 		/// <summary>
-		/// A dead or missing weak target yields null, which makes the setter below create a fresh
-		/// implementor.
+		/// A dead or missing weak target yields null, which makes the setter below look up the
+		/// installed implementor.
 		/// </summary>
 		private global::Com.Sysanex.Meridian.Maps.MapView.IMarkerEventListenerImplementor ImplMarkerForPlacemarkEvent {
 			get {
@@ -1592,11 +1592,10 @@ namespace Com.Sysanex.Meridian.Maps {
 			}
 			set {
 				global::Com.Sysanex.Meridian.Maps.MapView.IMarkerEventListenerImplementor impl = this.ImplMarkerForPlacemarkEvent;
-				// An implementor is created lazily here. It is never passed to
-				// SetMarkerEventListener, so it is separate from the one used by the marker events
-				// below.
+				// An implementor is looked up lazily here. It is the one installed through
+				// SetMarkerEventListener, so it is shared with the marker events below.
 				if (impl == null) {
-					impl = new global::Com.Sysanex.Meridian.Maps.MapView.IMarkerEventListenerImplementor (this);
+					impl = __GetInstalledIMarkerEventListenerImplementor ();
 					this.ImplMarkerForPlacemarkEvent = impl;
 				}
 				// Assigning null clears the handler but keeps the implementor.
@@ -1634,10 +1633,10 @@ namespace Com.Sysanex.Meridian.Maps {
 			}
 			set {
 				global::Com.Sysanex.Meridian.Maps.MapView.IMarkerEventListenerImplementor impl = this.ImplMarkerForSelectedMarkerEvent;
-				// A fresh implementor is created when none is alive, and this one is also never
-				// installed on the Java side.
+				// When none is alive, the implementor installed on the Java side is used, and it
+				// is created and installed if needed.
 				if (impl == null) {
-					impl = new global::Com.Sysanex.Meridian.Maps.MapView.IMarkerEventListenerImplementor (this);
+					impl = __GetInstalledIMarkerEventListenerImplementor ();
 					this.ImplMarkerForSelectedMarkerEvent = impl;
 				}
 				impl.MarkerForSelectedMarkerHandler = value;
@@ -1710,6 +1709,17 @@ namespace Com.Sysanex.Meridian.Maps {
 		private global::Com.Sysanex.Meridian.Maps.MapView.IMarkerEventListenerImplementor __CreateIMarkerEventListenerImplementor ()
 		{
 			return new global::Com.Sysanex.Meridian.Maps.MapView.IMarkerEventListenerImplementor (this);
+		}
+
+		private global::Com.Sysanex.Meridian.Maps.MapView.IMarkerEventListenerImplementor __GetInstalledIMarkerEventListenerImplementor ()
+		{
+			var impl = weak_implementor_SetMarkerEventListener == null ? null : weak_implementor_SetMarkerEventListener.Target as global::Com.Sysanex.Meridian.Maps.MapView.IMarkerEventListenerImplementor;
+			if (impl == null) {
+				impl = __CreateIMarkerEventListenerImplementor ();
+				weak_implementor_SetMarkerEventListener = new WeakReference (impl, true);
+				SetMarkerEventListener (impl);
+			}
+			return impl;
 		}
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.sysanex.meridian.maps']/class[@name='MapFragment.Builder']"

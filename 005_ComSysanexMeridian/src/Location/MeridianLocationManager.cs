@@ -197,7 +197,7 @@ namespace Com.Sysanex.Meridian.Location {
 					id_onLocationError_Ljava_lang_Throwable_ = JNIEnv.GetMethodID (class_ref, "onLocationError", "(Ljava/lang/Throwable;)V");
 				JValue* __args = stackalloc JValue [1];
 				// A null managed argument is sent as IntPtr.Zero, which Java receives as null.
-				__args [0] = new JValue (p0 == null ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
+				__args [0] = new JValue (p0 == null ? IntPtr.Zero : ((global::Java.Lang.Throwable) p0).Handle);
 				JNIEnv.CallVoidMethod  (((global::Java.Lang.Object) this).Handle, id_onLocationError_Ljava_lang_Throwable_, __args);
 			}
 

@@ -204,7 +204,7 @@ namespace Com.Sysanex.Meridian.Location
 		try {
 			JniArgumentValue* __args = stackalloc JniArgumentValue [2];
 			__args [0] = new JniArgumentValue (p0 == null ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
-			__args [1] = new JniArgumentValue (p1 == null ? IntPtr.Zero : ((global::Java.Lang.Object) p1).Handle);
+			__args [1] = new JniArgumentValue (p1 == null ? IntPtr.Zero : ((global::Java.Lang.Throwable) p1).Handle);
 			_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
 		} finally {
 			global::System.GC.KeepAlive (p0);

@@ -247,7 +247,7 @@ namespace Com.Sysanex.Meridian.Locationsharing {
 			const string __id = "onLocationError.(Ljava/lang/Throwable;)V";
 			try {
 				var __args = stackalloc JniArgumentValue [1];
-				__args [0] = new JniArgumentValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
+				__args [0] = new JniArgumentValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Throwable) p0).Handle);
 				// The throwable is passed by handle only; the Java side sees the same object, not
 				// a copy of its message or stack.
 				_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);

@@ -688,7 +688,7 @@ namespace Com.Sysanex.Meridian.Maps {
 		{
 			const string __id = "onDirectionsRequestError.(Ljava/lang/Throwable;)V";
 			JniArgumentValue* __args = stackalloc JniArgumentValue [1];
-			__args [0] = new JniArgumentValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
+			__args [0] = new JniArgumentValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Throwable) p0).Handle);
 			_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
 			// The throwable wrapper must stay reachable until onDirectionsRequestError returns in
 			// Java.

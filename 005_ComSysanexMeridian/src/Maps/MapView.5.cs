@@ -665,7 +665,7 @@ namespace Com.Sysanex.Meridian.Maps {
 				// A non-zero handle means a Java instance already exists, for example when the
 				// runtime builds this peer from an existing object, so a second Java object must
 				// not be created.
-				if (((global::Java.Lang.Object) this).Handle != IntPtr.Zero)
+				if (((global::Java.Lang.Throwable) this).Handle != IntPtr.Zero)
 					return;
 
 				// Two slots match the signature "(Lcom/sysanex/meridian/maps/MapView;I)V": the

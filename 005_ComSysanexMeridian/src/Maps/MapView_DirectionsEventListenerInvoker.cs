@@ -147,7 +147,7 @@ namespace Com.Sysanex.Meridian.Maps
 				if (id_onDirectionsError_Ljava_lang_Throwable_ == IntPtr.Zero)
 					id_onDirectionsError_Ljava_lang_Throwable_ = JNIEnv.GetMethodID (class_ref, "onDirectionsError", "(Ljava/lang/Throwable;)Z");
 				JValue* __args = stackalloc JValue [1];
-				__args [0] = new JValue (p0 == null ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
+				__args [0] = new JValue (p0 == null ? IntPtr.Zero : ((global::Java.Lang.Throwable) p0).Handle);
 				bool __ret = JNIEnv.CallBooleanMethod  (((global::Java.Lang.Object) this).Handle, id_onDirectionsError_Ljava_lang_Throwable_, __args);
 				return __ret;
 			}

@@ -78,7 +78,7 @@ namespace Com.Sysanex.Meridian.Requests {
 				// call completes before the method returns.
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 				// A null Throwable is passed to Java as a null reference, not rejected here.
-				__args [0] = new JniArgumentValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
+				__args [0] = new JniArgumentValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Throwable) p0).Handle);
 				_members.InstanceMethods.InvokeAbstractVoidMethod (__id, this, __args);
 			} finally {
 				// This keeps the managed wrapper reachable until the JNI call returns. If it were

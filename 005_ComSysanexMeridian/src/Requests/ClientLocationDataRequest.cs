@@ -65,7 +65,7 @@ namespace Com.Sysanex.Meridian.Requests
 			const string __id = "onJSONError.(Ljava/lang/Throwable;)V";
 			global::Java.Interop.JniArgumentValue* __args = stackalloc global::Java.Interop.JniArgumentValue [1];
 			// A null argument is passed to Java as a null reference rather than an exception.
-			__args [0] = new global::Java.Interop.JniArgumentValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
+			__args [0] = new global::Java.Interop.JniArgumentValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Throwable) p0).Handle);
 			_members.InstanceMethods.InvokeAbstractVoidMethod (__id, this, __args);
 			// Keeps the argument alive until the Java call returns so its handle is not collected
 			// mid-call.

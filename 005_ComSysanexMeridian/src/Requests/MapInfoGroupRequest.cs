@@ -50,7 +50,7 @@ namespace Com.Sysanex.Meridian.Requests{
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 				// A null throwable reaches Java as null.
-				__args [0] = new JniArgumentValue (p0 == null ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
+				__args [0] = new JniArgumentValue (p0 == null ? IntPtr.Zero : ((global::Java.Lang.Throwable) p0).Handle);
 				_members.InstanceMethods.InvokeAbstractVoidMethod (__id, this, __args);
 			} finally {
 				// Keeps the throwable's handle valid until the Java call has finished.

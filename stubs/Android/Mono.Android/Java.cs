@@ -114,7 +114,6 @@ namespace Java.Lang
 		public static T GetObject<T> (IntPtr jnienv, IntPtr handle, JniHandleOwnership transfer) where T : class => null;
 		public void Dispose () { Dispose (true); }
 		protected virtual void Dispose (bool disposing) { }
-		public static explicit operator Object (Throwable value) => value == null ? null : new Object (value.Handle, JniHandleOwnership.DoNotTransfer);
 	}
 }
 

@@ -160,11 +160,17 @@ namespace DataStores
 					await AddPullTaskAsync(pullTasks).ConfigureAwait(false);
 
 					await Task.WhenAll(pullTasks.Values).ConfigureAwait(false);
+					foreach (var pullTask in pullTasks.Values)
+					{
+						if (pullTask is Task<bool> pull && !pull.Result)
+							return false;
+					}
 				}
 				else
 				{
 					await InitializeStoreAsync().ConfigureAwait(false);
-					await PullAsync().ConfigureAwait(false);
+					if (!await PullAsync().ConfigureAwait(false))
+						return false;
 				}
 			}
 			catch (Exception ex)

@@ -37,10 +37,16 @@ namespace DataStores
 					await AddPullTaskAsync(pullTasks).ConfigureAwait(false);
 
 					await Task.WhenAll(pullTasks.Values).ConfigureAwait(false);
+					foreach (var task in pullTasks.Values)
+					{
+						if (task is Task<bool> pull && !pull.Result)
+							return false;
+					}
 				}
 				else
 				{
-					await PullAsync().ConfigureAwait(false);
+					if (!await PullAsync().ConfigureAwait(false))
+						return false;
 				}
 			}
 			catch (MobileServicePushFailedException pex)

@@ -72,6 +72,7 @@ namespace DataStores
 			{
 				// Pulls only the current user's rows under the shared query id; this branch reads
 				// CurrentUser.UserId before the null check below.
+				await InitializeStoreAsync().ConfigureAwait(false);
 				query = Table.CreateQuery().Where(us => us.UserId == storeManager.CurrentUser.UserId);
 				// Not awaited with ConfigureAwait(false), unlike the calls around it.
 				await PullAsync(query);

@@ -86,6 +86,7 @@ namespace DataStores
                 // The default query is filtered by the current user and pulled into the local
                 // store before it is read. CurrentUser is dereferenced here, before the null check
                 // further down, so this path needs a signed-in user.
+                await InitializeStoreAsync().ConfigureAwait(false);
                 query = Table.CreateQuery().Where(us => us.UserId == storeManager.CurrentUser.UserId);
                 await PullAsync(query);
             }

@@ -52,11 +52,12 @@ namespace DataStores
 		{
 			await InitializeStoreAsync().ConfigureAwait(false);
 			if (storeManager.CurrentUser == null) return null;
-			// Only an id equal to the current user's UserId is looked up; any other id returns
+			// Only a prize owned by the current user is returned; any other prize returns
 			// null.
-			if (id != storeManager.CurrentUser.UserId) return null;
+			Prize item = await base.GetItemAsync(id, forceRefresh).ConfigureAwait(false);
+			if (item == null || item.UserId != storeManager.CurrentUser.UserId) return null;
 
-			return await base.GetItemAsync(id, forceRefresh).ConfigureAwait(false);
+			return item;
 		}
 	}
 }

@@ -148,7 +148,7 @@ namespace DataStores
             var user = await storeManager.UserStore.GetItemAsync(storeManager.CurrentUser.UserId).ConfigureAwait(false);
             // Only the speaker whose Id exactly equals the user's UserRef (ordinal,
             // case-sensitive) may be updated. Any other id returns false without writing.
-            if (!string.Equals(id, user.UserRef, StringComparison.Ordinal)) return false;
+            if (user == null || !string.Equals(id, user.UserRef, StringComparison.Ordinal)) return false;
 
             return await base.UpdateAsync(item).ConfigureAwait(false);
         }

@@ -106,6 +106,7 @@ namespace ZALVINIA.DataStores
 		/// waits on it.
 		/// </summary>
 		private SemaphoreSlim semaphore = new SemaphoreSlim(1, 1);
+		private bool versionCacheCleared = false;
 		public bool IsInitialized { get; private set; }
 		public string Platform { get; set; }
 		public string RegistrationId { get; set; }
@@ -140,12 +141,6 @@ namespace ZALVINIA.DataStores
 		/// </summary>
 		public async Task InitializeAsync()
 		{
-			//NOTE: This check does not get around the semaphore locking for InitializeAsync.
-			if (!IsInitialized)
-			{
-				//we changed app version so we need to delete our cache
-				await this.DeleteCacheOnNewVersion();
-			}
 			await semaphore.WaitAsync().ConfigureAwait(false);
 			try
 			{
@@ -201,6 +196,8 @@ namespace ZALVINIA.DataStores
 				// exception is only logged and the manager still reports itself as initialized.
 				IsInitialized = true;
 				await MobileService.SyncContext.InitializeAsync(store, StoreTrackingOptions.NotifyServerPullOperations).ConfigureAwait(false);
+				//we changed app version so we need to delete our cache
+				await this.DeleteCacheOnNewVersion();
 			}
 			catch (Exception e)
 			{
@@ -213,16 +210,18 @@ namespace ZALVINIA.DataStores
 			}
 		}
 		/// <summary>
-		/// On the first launch after a version change, this drops all local tables and resets the
-		/// client, so InitializeAsync then rebuilds from scratch.
+		/// On the first launch after a version change, this empties every local table and its pull
+		/// state once. InitializeAsync calls it with the semaphore held, once the store is up, so no
+		/// other caller reads the old rows.
 		/// </summary>
 		public async Task DeleteCacheOnNewVersion()
 		{
 			IVersionTracking vt = CrossVersionTracking.Current;
 			//This is the first launch of new version, lets delete the cache
-			if (vt.IsFirstLaunchForVersion)
+			if (vt.IsFirstLaunchForVersion && !versionCacheCleared)
 			{
-				await this.DeleteDatabaseAsync();
+				versionCacheCleared = true;
+				await PurgeTablesAsync().ConfigureAwait(false);
 			}
 		}
 
@@ -237,37 +236,45 @@ namespace ZALVINIA.DataStores
 			await semaphore.WaitAsync().ConfigureAwait(false);
 			try
 			{
-				// The purges run in parallel, and all of them must finish before the in-memory
-				// caches are cleared. The StoreSettings table is purged directly because no store
-				// wraps it.
-				var taskList = new List<System.Threading.Tasks.Task>();
-
-				taskList.Add(AppFeedbackStore.PurgeAsync());
-				taskList.Add(BookmarkStore.PurgeAsync());
-				taskList.Add(SessionSpeakerStore.PurgeAsync());
-				taskList.Add(PrizeStore.PurgeAsync());
-				taskList.Add(SurveyStore.PurgeAsync());
-
-				taskList.Add(ExhibitorStore.PurgeAsync());
-				taskList.Add(SessionTimeStore.PurgeAsync());
-				taskList.Add(SessionStore.PurgeAsync());
-				taskList.Add(ContentStore.PurgeAsync());
-				taskList.Add(UserScheduleStore.PurgeAsync());
-				taskList.Add(UserStore.PurgeAsync());
-				taskList.Add(SpeakerStore.PurgeAsync());
-				taskList.Add(NotificationStore.PurgeAsync());
-				taskList.Add(((IMobileServiceSyncTable)MobileService.GetSyncTable<StoreSettings>())
-					.PurgeAsync(true));
-
-				await System.Threading.Tasks.Task.WhenAll(taskList).ConfigureAwait(false);
-
-				if (sessionCache != null) sessionCache.Clear();
-				if (speakerCache != null) speakerCache.Clear();
+				await PurgeTablesAsync().ConfigureAwait(false);
 			}
 			finally
 			{
 				semaphore.Release();
 			}
+		}
+
+		/// <summary>
+		/// Purges every table and its pull state; the caller holds the semaphore.
+		/// </summary>
+		private async Task PurgeTablesAsync()
+		{
+			// The purges run in parallel, and all of them must finish before the in-memory
+			// caches are cleared. The StoreSettings table is purged directly because no store
+			// wraps it.
+			var taskList = new List<System.Threading.Tasks.Task>();
+
+			taskList.Add(AppFeedbackStore.PurgeAsync());
+			taskList.Add(BookmarkStore.PurgeAsync());
+			taskList.Add(SessionSpeakerStore.PurgeAsync());
+			taskList.Add(PrizeStore.PurgeAsync());
+			taskList.Add(SurveyStore.PurgeAsync());
+
+			taskList.Add(ExhibitorStore.PurgeAsync());
+			taskList.Add(SessionTimeStore.PurgeAsync());
+			taskList.Add(SessionStore.PurgeAsync());
+			taskList.Add(ContentStore.PurgeAsync());
+			taskList.Add(UserScheduleStore.PurgeAsync());
+			taskList.Add(UserStore.PurgeAsync());
+			taskList.Add(SpeakerStore.PurgeAsync());
+			taskList.Add(NotificationStore.PurgeAsync());
+			taskList.Add(((IMobileServiceSyncTable)MobileService.GetSyncTable<StoreSettings>())
+				.PurgeAsync(true));
+
+			await System.Threading.Tasks.Task.WhenAll(taskList).ConfigureAwait(false);
+
+			if (sessionCache != null) sessionCache.Clear();
+			if (speakerCache != null) speakerCache.Clear();
 		}
 
 		/// <summary>

@@ -278,7 +278,7 @@ namespace Shared.Models
 
         /// <summary>
         /// Featured sessions count when not booked out. When booked out, only the four exempt types
-        /// still count, and on that path Session.Type must not be null.
+        /// still count, and a missing Session.Type does not count.
         /// </summary>
         [JsonIgnore]
         public bool IsFeaturedNotBookedOut
@@ -294,7 +294,7 @@ namespace Shared.Models
                 }
                 else
                 {
-                    if(Session != null && Session.Featured)
+                    if(Session != null && Session.Featured && Session.Type != null)
                     {
                         if (Session.Type.ToLower() == "Keynote session".ToLower() || Session.Type.ToLower() == "NTR station".ToLower() || Session.Type.ToLower() == "PS station".ToLower() || Session.Type.ToLower() == "Open Lab session".ToLower())
                         {

@@ -40,8 +40,14 @@ namespace ZALVINIA.Data
       if (!alreadyLoading && ((_singleplacemarkList == null || _singleplacemarkList.Count == 0) | refresh))
       {
         alreadyLoading = true;
-        await LoadPlacemarks(refresh);
-        alreadyLoading = false;
+        try
+        {
+          await LoadPlacemarks(refresh);
+        }
+        finally
+        {
+          alreadyLoading = false;
+        }
       }
       return _singleplacemarkList;
     }

@@ -912,7 +912,7 @@ namespace ZALVINIA
                         if (conflictSession != null)
                         {
                             // The old booking is removed before the new one is inserted. If the
-                            // insert then fails, the catch below re-adds the old slot so the
+                            // insert then fails, the old slot is re-added so the
                             // agenda doesn't end up empty.
                             await sm.UserScheduleStore.RemoveAsync(await sm.UserScheduleStore.GetItemAsync(conflictSession.Id, false));
 
@@ -932,6 +932,11 @@ namespace ZALVINIA
                             if (newUserScheduleItem != null)
                             {
                                 currentSession.IsUserSchedule = true;
+                            }
+                            else if (await AddItemToSchedule(conflictSession.SessionTime, sm) != null)
+                            {
+                                conflictSession.SessionTime.IsUserSchedule = true;
+                                MessagingCenter.Send<UserSchedule, bool>(conflictSession, "UnselectUserSchedule", true);
                             }
 
                         }
@@ -961,6 +966,12 @@ namespace ZALVINIA
                         catch (Exception e)
                         {
                             UserDialogs.Instance.Alert(e.Message, "Error", "ok");
+
+                            if (newUserScheduleItem == null && await AddItemToSchedule(conflictSession.SessionTime, sm) != null)
+                            {
+                                conflictSession.SessionTime.IsUserSchedule = true;
+                                MessagingCenter.Send<UserSchedule, bool>(conflictSession, "UnselectUserSchedule", true);
+                            }
                         }
 
                        
@@ -1051,6 +1062,11 @@ namespace ZALVINIA
                             {
                                 currentSession.IsUserSchedule = true;
                             }
+                            else if (await AddItemToSchedule(conflictSession.SessionTime, sm) != null)
+                            {
+                                conflictSession.SessionTime.IsUserSchedule = true;
+                                MessagingCenter.Send<UserSchedule, bool>(conflictSession, "UnselectUserSchedule", true);
+                            }
 
                         }
                         catch (MobileServiceInvalidOperationException ex)
@@ -1073,6 +1089,12 @@ namespace ZALVINIA
                         catch (Exception e)
                         {
                             UserDialogs.Instance.Alert(e.Message, "Error", "ok");
+
+                            if (newUserScheduleItem == null && await AddItemToSchedule(conflictSession.SessionTime, sm) != null)
+                            {
+                                conflictSession.SessionTime.IsUserSchedule = true;
+                                MessagingCenter.Send<UserSchedule, bool>(conflictSession, "UnselectUserSchedule", true);
+                            }
                         }
 
                         

@@ -726,6 +726,11 @@ namespace ZALVINIA.ViewModels
                             {
                                 currentSession.IsUserSchedule = true;
                             }
+                            else if (conflictSession != null && await AddItemToSchedule(conflictSession.SessionTime, sm) != null)
+                            {
+                                conflictSession.SessionTime.IsUserSchedule = true;
+                                SetUserScheduleItemSelected(conflictSession, true);
+                            }
                         }
                         // this catch handles the case where the insert fails platform side (a know problem might be a force quite while the insert request returns)
                         //all db work is done platform side
@@ -757,6 +762,11 @@ namespace ZALVINIA.ViewModels
                         catch (Exception ex)
                         {
                             UserDialogs.Instance.Alert(ex.Message, "Error", "ok");
+                            if (newUserScheduleItem == null && conflictSession != null && await AddItemToSchedule(conflictSession.SessionTime, sm) != null)
+                            {
+                                conflictSession.SessionTime.IsUserSchedule = true;
+                                SetUserScheduleItemSelected(conflictSession, true);
+                            }
                         }
                         App.UserSessionPropertyChanged = true;
                         App.UserSessions = await sm.UserScheduleStore.GetItemsAsync();
@@ -822,6 +832,11 @@ namespace ZALVINIA.ViewModels
                             {
                                 currentSession.IsUserSchedule = true;
                             }
+                            else if (conflictSession != null && await AddItemToSchedule(conflictSession.SessionTime, sm) != null)
+                            {
+                                conflictSession.SessionTime.IsUserSchedule = true;
+                                SetUserScheduleItemSelected(conflictSession, true);
+                            }
                         }
                         // this catch handles the case where the insert fails platform side (a know problem might be a force quite while the insert request returns)
                         //all db work is done platform side
@@ -845,6 +860,11 @@ namespace ZALVINIA.ViewModels
                         catch (Exception ex)
                         {
                             UserDialogs.Instance.Alert(ex.Message, "Error", "ok");
+                            if (newUserScheduleItem == null && conflictSession != null && await AddItemToSchedule(conflictSession.SessionTime, sm) != null)
+                            {
+                                conflictSession.SessionTime.IsUserSchedule = true;
+                                SetUserScheduleItemSelected(conflictSession, true);
+                            }
                         }
                         App.UserSessionPropertyChanged = true;
                         App.UserSessions = await sm.UserScheduleStore.GetItemsAsync();

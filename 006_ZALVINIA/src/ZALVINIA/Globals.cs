@@ -233,27 +233,29 @@ namespace ZALVINIA
                     // returns at once.
                     purging = true;
 
+                    IProgressDialog progress = null;
                     try
                     {
-                        // Each call asks UserDialogs for a progress dialog with the same title,
-                        // and PercentComplete is set on that returned object.
-                        UserDialogs.Instance.Progress("Refreshing Data").Show();
+                        // One progress dialog is created for the purge, and PercentComplete is
+                        // set on that same object.
+                        progress = UserDialogs.Instance.Progress("Refreshing Data");
+                        progress.Show();
 
-                        UserDialogs.Instance.Progress("Refreshing Data").PercentComplete = 20;
+                        progress.PercentComplete = 20;
 
                         DataStores.IStoreManager sm = DataStores.StoreManager.Instance;
 
-                        UserDialogs.Instance.Progress("Refreshing Data").PercentComplete = 30;
+                        progress.PercentComplete = 30;
 
                         // This list is not used later; only the count read after the purge decides
                         // whether a second purge runs.
                         var useritems = (await sm.UserScheduleStore.GetItemsAsync(false)).ToList();
                         
-                        UserDialogs.Instance.Progress("Refreshing Data").PercentComplete = 40;
+                        progress.PercentComplete = 40;
                         
                         await sm.PurgeAllAsync();
 
-                        UserDialogs.Instance.Progress("Refreshing Data").PercentComplete = 60;
+                        progress.PercentComplete = 60;
 
                         //Checks the Purge and makes sure that we didn't write back EXACTLY what we purged (s/b 0 records)
                         var useritemsafter = (await sm.UserScheduleStore.GetItemsAsync(false)).ToList();
@@ -262,7 +264,7 @@ namespace ZALVINIA
                         if (useritemsafter.Count > 0)
                             await sm.PurgeAllAsync();
 
-                        UserDialogs.Instance.Progress("Refreshing Data").PercentComplete = 80;
+                        progress.PercentComplete = 80;
 
                         // Cleared before the sync so a failing sync does not leave the app asking
                         // to purge again; a failure in the purge steps above skips this line and
@@ -281,9 +283,12 @@ namespace ZALVINIA
                         // Reset in finally so an exception during purge or sync cannot leave every
                         // later call returning early.
                         purging = false;
-                        UserDialogs.Instance.Progress("Refreshing Data").PercentComplete = 100;
-                        
-                        UserDialogs.Instance.Progress("Refreshing Data").Hide();
+                        if (progress != null)
+                        {
+                            progress.PercentComplete = 100;
+
+                            progress.Hide();
+                        }
                     }
 
                 }

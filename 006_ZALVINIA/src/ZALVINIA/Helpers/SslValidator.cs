@@ -42,10 +42,10 @@ namespace ZALVINIA.Helpers
                         || ZALVINIA_2020 == publicKey
                         || GOOGLE_USER_CONTENT == publicKey
                         || GOOGLE_USER_CONTENT1 == publicKey;
-                    // Assumes the chain holds at least two elements; ChainElements[1] is read
-                    // without a count check, so a chain with only the leaf certificate throws
-                    // instead of returning false.
-                    string issuerKey = chain.ChainElements[1]?.Certificate?.GetPublicKeyString();
+                    // ChainElements[1] is read only when the chain holds at least two elements;
+                    // a chain with only the leaf certificate yields a null issuer key that
+                    // matches none of the pinned issuer keys.
+                    string issuerKey = chain.ChainElements.Count > 1 ? chain.ChainElements[1]?.Certificate?.GetPublicKeyString() : null;
                     // The issuer fallback only counts when the platform reported no policy errors,
                     // so an untrusted or misnamed chain cannot pass on its issuer key alone; a
                     // matching leaf key below is accepted even when errors is not None.
@@ -53,7 +53,7 @@ namespace ZALVINIA.Helpers
                         && (AZURE_PUBLIC_KEY_L1 == issuerKey || GOOGLE_L1 == issuerKey);
                     // A leaf match wins outright; the issuer test decides only when the leaf key
                     // is not in the pinned set. Both keys are computed first, so the issuer lookup
-                    // runs, and can throw, even when the leaf already matched.
+                    // runs even when the leaf already matched.
                     if (!isTrusted)
                         isTrusted = issuerTrusted;
                     return isTrusted;

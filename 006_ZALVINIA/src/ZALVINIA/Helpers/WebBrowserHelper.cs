@@ -79,7 +79,14 @@ namespace ZALVINIA.Helpers
           MessagingHelper.SendOfflineMessage();
           return;
         }
-        await OpenWebPageAsync(Link);
+        try
+        {
+          await OpenWebPageAsync(Link);
+        }
+        catch (Exception)
+        {
+          // The link cannot be opened; nothing further is attempted.
+        }
       }
     }
 
@@ -111,8 +118,14 @@ namespace ZALVINIA.Helpers
 
     public static async void OpenPrivacyUrlAsync()
     {
-      await OpenWebPageAsync("https://www.privacy.example/uk/en/privacy/ww-privacy-statement.html");
-
+      try
+      {
+        await OpenWebPageAsync("https://www.privacy.example/uk/en/privacy/ww-privacy-statement.html");
+      }
+      catch (Exception)
+      {
+        // The page cannot be opened; nothing further is attempted.
+      }
     }
     #endregion
 

@@ -27,6 +27,7 @@ namespace ZALVINIA
             InitializeSpeakersListTemplate();
 
             BindingContext = viewModel;
+            vm = viewModel;
             // The view model keeps a reference back to this page.
             viewModel.Context = this;
 

@@ -75,7 +75,8 @@ namespace ZALVINIA.ViewModels
 				if (AmenitiesList != null)
 				{
 					var result = AmenitiesDS.RoomtypeList.Where(x => x.ToLower().Contains(searchText.ToLower())).ToList();
-					// Only the first matching group is used; no match here throws on the index.
+					// Only the first group is used; GetAmenities always returns one, empty when
+					// nothing matches.
 					var cList = AmenitiesDS.GetAmenities(result)[0].ToList();
 					if (cList != null && (cList.Any()))
 					{

@@ -768,13 +768,20 @@ namespace ZALVINIA.ViewModels
         /// <summary>
         /// Forces a refresh from the store and stores the whole result. PrizesCount changes from
         /// null only after the await completes, and the timer watches for that. If the call throws,
-        /// PrizesCount stays null.
+        /// PrizesCount is set to an empty list, so the charts stay at zero.
         /// </summary>
         private async System.Threading.Tasks.Task ExecuteGetPrizeInfoAsync()
         {
             IsBusy = true;
-            var result = await sm.PrizeStore.GetItemsAsync(true);
-            PrizesCount = result.ToList();
+            try
+            {
+                var result = await sm.PrizeStore.GetItemsAsync(true);
+                PrizesCount = result.ToList();
+            }
+            catch (Exception)
+            {
+                PrizesCount = new List<Prize>();
+            }
         }
 
         #region Properties

@@ -63,9 +63,9 @@ namespace ZALVINIA.ViewModels
 				if (GlobalVM_Manager.ExibitorsVM.ExhibitorsCollection != null)
 					return GlobalVM_Manager.ExibitorsVM?.ExhibitorsCollection.First(x => x.Id == eId);
 			
-				// The command is not awaited, so the lookup right after it usually still finds a
-				// null collection and ends in the catch, returning null.
-				GlobalVM_Manager.ExibitorsVM?.LoadExhibitorsCommand.Execute(true);
+				// The load is waited on off the calling thread, so the lookup right after it sees
+				// the loaded collection.
+				Task.Run(() => GlobalVM_Manager.ExibitorsVM.LoadExhibitors(true)).GetAwaiter().GetResult();
 				return GlobalVM_Manager.ExibitorsVM.ExhibitorsCollection.First(x => x.Id == eId);
 			}
 			catch (Exception ex)

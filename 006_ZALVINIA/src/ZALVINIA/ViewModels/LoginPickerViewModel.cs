@@ -85,8 +85,7 @@ namespace ZALVINIA.ViewModels
         }
 
         /// <summary>
-        /// Always returns true once the introspection call completes; the LoginResult from
-        /// ValidateToken is discarded, so callers cannot learn whether the token is active.
+        /// Returns true only when the introspection call succeeds and reports the token as active.
         /// </summary>
         public static async Task<bool> Inspect(OpenIdAuthState openIdAuth)
         {
@@ -100,8 +99,8 @@ namespace ZALVINIA.ViewModels
             // or the URL gets a double slash.
             string inspect_url = authorization_server + inspect_endpoint;
 
-            await LoginPickerViewModel.ValidateToken(inspect_url);
-            return true;
+            LoginResult validation = await LoginPickerViewModel.ValidateToken(inspect_url);
+            return validation != null && validation.Result;
         }
 
         /// <summary>
@@ -148,7 +147,8 @@ namespace ZALVINIA.ViewModels
 
                     if (result.IsSuccessStatusCode)
                     {
-                        return new LoginResult() { Result = true, Message = "Success " + resultContent };
+                        bool active = Newtonsoft.Json.Linq.JObject.Parse(resultContent).Value<bool?>("active") == true;
+                        return new LoginResult() { Result = active, Message = "Success " + resultContent };
                     }
                     else
                     {

@@ -80,7 +80,7 @@ namespace ZALVINIA.ViewModels
                 List<NotificationObject> results;
                 // An empty collection yields an empty list rather than null, so bindings always
                 // get something to enumerate.
-                if (NotificationCollection.Count != 0)
+                if (NotificationCollection != null && NotificationCollection.Count != 0)
                 {
                     // Matching is case-insensitive on title, subtitle and message; a null Title,
                     // Subtitle or MessageContent would throw here, so every stored item is

@@ -147,16 +147,16 @@ namespace ZALVINIA.ViewModels
         {
             var inputView = new EditSpeakerProfile(localSpeaker);
             InputAlertDialogBase<bool> popup = new InputAlertDialogBase<bool>(inputView, 255);
-            // The popup's task completes with true on Update and false on Cancel; a second
-            // SetResult on the same source would throw, so each popup must close once.
+            // The popup's task completes with true on Update and false on Cancel; a second press
+            // before the popup closes is ignored.
             inputView.UpdateButtonEventHandler += (sender, obj) =>
             {
-                popup.PageClosedTaskCompletionSource.SetResult(true);
+                popup.PageClosedTaskCompletionSource.TrySetResult(true);
             };
 
             inputView.CancelButtonEventHandler += (sender, obj) =>
             {
-                popup.PageClosedTaskCompletionSource.SetResult(false);
+                popup.PageClosedTaskCompletionSource.TrySetResult(false);
             };
             await Navigation.PushPopupAsync(popup);
             var confirm = await popup.PageClosedTask;
@@ -192,12 +192,12 @@ namespace ZALVINIA.ViewModels
             InputAlertDialogBase<bool> popup = new InputAlertDialogBase<bool>(inputView, 255);
             inputView.UpdateButtonEventHandler += (sender, obj) =>
             {
-                popup.PageClosedTaskCompletionSource.SetResult(true);
+                popup.PageClosedTaskCompletionSource.TrySetResult(true);
             };
 
             inputView.CancelButtonEventHandler += (sender, obj) =>
             {
-                popup.PageClosedTaskCompletionSource.SetResult(false);
+                popup.PageClosedTaskCompletionSource.TrySetResult(false);
             };
             await Navigation.PushPopupAsync(popup);
             var confirm = await popup.PageClosedTask;
@@ -272,9 +272,10 @@ namespace ZALVINIA.ViewModels
         }
         public void CheckIsUserSpeaker()
         {
-            // When no user is logged in the right side is null, so a speaker whose UserRef is also
-            // null is treated as the current user.
-            if (localSpeaker.UserRef == App.LoggedInUser?.FirstOrDefault()?.UserRef)
+            // When no user is logged in the right side is null, and a null reference never
+            // matches, so no speaker is treated as the current user.
+            var userRef = App.LoggedInUser?.FirstOrDefault()?.UserRef;
+            if (userRef != null && localSpeaker.UserRef == userRef)
             {
                 IsSpeaker = true;
             }

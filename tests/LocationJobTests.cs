@@ -225,7 +225,7 @@ namespace ZALVINIA.Tests
         }
 
         [Fact]
-        public async Task SponsorsOfUnknownTiersAreLeftOutAndThoseWithoutDetailDoNotOpen()
+        public async Task SponsorsOfOtherTiersGetTheirOwnGroupAndThoseWithoutDetailDoNotOpen()
         {
             var data = Example(d => d["Meridian"]["Locations"]["<meridian-app-id>"]["Placemarks"] = new JsonArray(
                 Placemark("s1", "Acme", "m1", "booth", "Sponsor:Gold,Kiosk"), Placemark("s2", "HPC lab", "m1", "booth", "sponsor:Session HPC"),
@@ -235,7 +235,7 @@ namespace ZALVINIA.Tests
             {
                 Assert.Equal(new[] { "s1", "s2", "s3", "s4" }, Globals.SponsorsList.Select(p => p.Id).OrderBy(i => i));
                 var list = Find<ListView>(await TapTile(run, Nav(run).RootPage, AppResources.Sponsors));
-                Assert.Equal("Gold: Acme; Silver: Hidden Co; Kiosk: Acme; Session HPC: HPC lab", Shown(list));
+                Assert.Equal("Gold: Acme; Silver: Hidden Co; Kiosk: Acme; Tin: Tin Co; Session HPC: HPC lab", Shown(list));
                 await TapRow(list, Row(list, "HPC lab"));
                 Assert.IsType<PlacemarkCardsListPage>(Nav(run).CurrentPage);
                 // One off the map opens without directions.

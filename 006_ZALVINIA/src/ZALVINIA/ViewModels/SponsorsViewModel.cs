@@ -48,8 +48,8 @@ namespace ZALVINIA.ViewModels
                 foreach (string groupName in custom3)
                 {
                     // Tier names are compared without regard to case, so "gold" does not add a
-                    // second Gold group.
-                    if (!fullGroupList.Exists(item => item.Equals(groupName, StringComparison.OrdinalIgnoreCase)))
+                    // second Gold group. An empty name (a trailing comma) adds no group.
+                    if (groupName.Length > 0 && !fullGroupList.Exists(item => item.Equals(groupName, StringComparison.OrdinalIgnoreCase)))
                     {
                         fullGroupList.Add(groupName);
                     }
@@ -61,9 +61,9 @@ namespace ZALVINIA.ViewModels
             App.GetZalviniaSponsors(true);
 #pragma warning restore CS4014 // Because this call is not awaited, execution of the current method continues before the call is completed
 
-            // Only the fixed tiers and the no-detail groups are grouped. Names added to
-            // fullGroupList above are not passed in, so their sponsors get no group.
-            PlacemarksGroupedList = SponsorsPlacemarks.GroupPlacemarks(placemarksList, groupList, _groupListNoDetail);
+            // The fixed tiers and any names added to fullGroupList above are grouped, with the
+            // no-detail groups last.
+            PlacemarksGroupedList = SponsorsPlacemarks.GroupPlacemarks(placemarksList, fullGroupList.Except(_groupListNoDetail).ToList(), _groupListNoDetail);
         }
     }
 

@@ -245,7 +245,7 @@ namespace ZALVINIA.ViewModels
             }
         }
 
-        protected async Task RemoveSessionFromUserScheduleAsync(bool isFeedback)
+        protected internal async Task RemoveSessionFromUserScheduleAsync(bool isFeedback)
         {
             if (IsBusyActivity)
                 return;

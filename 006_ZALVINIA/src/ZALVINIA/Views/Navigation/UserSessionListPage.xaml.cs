@@ -80,6 +80,9 @@ namespace ZALVINIA.Views.Navigation
 
         async void SessionAddRemoved(object sender, System.EventArgs e)
         {
+            // Only a turn-off asks to remove; the switch put back on below raises this again.
+            if (e is ToggledEventArgs toggled && toggled.Value)
+                return;
             // Removal is refused without internet access, before the tapped item is read.
             if (Connectivity.NetworkAccess != NetworkAccess.Internet)
             {
@@ -93,7 +96,10 @@ namespace ZALVINIA.Views.Navigation
             // instead.
             if (sessionItem.SessionTime.IsEnabled)
             {
-                userSessionsViewModel.RemoveSessionFromUserScheduleAsyncCommand?.Execute(false);
+                await userSessionsViewModel.RemoveSessionFromUserScheduleAsync(userSessionsViewModel.IsFeedback);
+                // A session still listed (removal cancelled or failed) gets its switch back on.
+                if (userSessionsViewModel.DailySessions.Contains(sessionItem))
+                    ((Grid)sender).Children.OfType<Switch>().First().IsToggled = true;
             }
             else
             {

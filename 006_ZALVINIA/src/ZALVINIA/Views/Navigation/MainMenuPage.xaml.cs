@@ -193,8 +193,18 @@ namespace ZALVINIA.Views.Navigation
                             ICredentials credentialsManager = DependencyService.Get<ICredentials>();
                             credentialsManager.DeleteCredentials();
                         }
-                        catch (Exception)
+                        catch (Exception ex)
                         {
+                            Console.WriteLine(ex);
+                            try
+                            {
+                                DependencyService.Get<ICredentials>().DeleteCredentials();
+                                await StoreManager.Instance.PurgeAllAsync();
+                            }
+                            catch (Exception cleanupEx)
+                            {
+                                Console.WriteLine(cleanupEx);
+                            }
                         }
                         finally
                         {

@@ -137,9 +137,8 @@ namespace ZALVINIA.Views.Navigation
             get
             {
                 // Built lazily on first read and cached; assigning null to the property (search
-                // change, newer schedule) forces a rebuild on the next read. Poster mode only
-                // fills SessionsFiltered and leaves the cache null, so every read runs the query
-                // again.
+                // change, newer schedule) forces a rebuild on the next read. Poster mode groups
+                // the matching sessions by day like the normal mode.
                 if (sessionsGrouped == null)
                 {
                     SessionsFiltered = null;
@@ -151,6 +150,8 @@ namespace ZALVINIA.Views.Navigation
                             || session.Target.Contains(SearchFilter, StringComparer.InvariantCultureIgnoreCase)
                             || session.Track.Name.Contains(SearchFilter, StringComparer.InvariantCultureIgnoreCase)
                             || session.Title.Contains(SearchFilter, StringComparer.InvariantCultureIgnoreCase));
+
+                        sessionsGrouped = new WrappedObservableCollection<SessionsGroupingData>(SessionsFiltered.GroupBy(s => s.StartDateTime.DayOfWeek).Select(g => new SessionsGroupingData(g)));
                     }
                     else if (IsIsland)
                     {
@@ -190,11 +191,11 @@ namespace ZALVINIA.Views.Navigation
 
                         sessionsGrouped = new WrappedObservableCollection<SessionsGroupingData>(SessionsFiltered.GroupBy(s => s.StartDateTime.DayOfWeek).Select(g => new SessionsGroupingData(g)));
 
-                        if (CurrentDay != null)
+                        if (CurrentDay != null && sessionsGrouped.Count > 0)
                         {
                             // With a current day set, the filter keeps only that day's top-level
-                            // sessions, so group 0 is today. If no session matches, index 0
-                            // throws.
+                            // sessions, so group 0 is today. If no session matches, this is
+                            // skipped.
                             var rooms = sessionsGrouped[0].GroupBy(s => s.TrackId).ToList();
 
                             foreach (var room in rooms)
@@ -223,7 +224,7 @@ namespace ZALVINIA.Views.Navigation
                                         // previous one ends has a different start time, so the
                                         // loop stops after the block of sessions that share
                                         // startTime.
-                                        nextSession = room.FirstOrDefault(s => nextSession.EndDateTime <= s.StartDateTime);
+                                        nextSession = room.FirstOrDefault(s => nextSession.StartDateTime < s.StartDateTime && nextSession.EndDateTime <= s.StartDateTime);
                                     }
                                 }
                                 else
@@ -272,18 +273,20 @@ namespace ZALVINIA.Views.Navigation
 
         public DateTime? CurrentDay
         {
-            // Once sessions are loaded, the day is taken from the first group's key rather than
-            // the stored value, so a value that was set is only seen again while the list is null.
-            get => SessionsGrouped == null ? currentDay : SessionsGrouped[0].Key.Date;
+            // Returns the stored day.
+            get => currentDay;
             set
             {
                 currentDay = value;
                 if (SessionsGrouped != null)
                 {
                     // Replaces only the first group in place, so the other groups and the bound
-                    // ListView collection are kept. This assumes at least one group exists.
-                    SessionsGrouped.RemoveAt(0);
-                    SessionsGrouped.Insert(0, GetCurrentSessions());
+                    // ListView collection are kept. Nothing is inserted when no session matches.
+                    if (SessionsGrouped.Count > 0)
+                        SessionsGrouped.RemoveAt(0);
+                    var currentSessions = GetCurrentSessions();
+                    if (currentSessions != null)
+                        SessionsGrouped.Insert(0, currentSessions);
                 }
                 NotifyPropertyChanged();
                 UpdateIsBusyActivity();
@@ -404,9 +407,9 @@ namespace ZALVINIA.Views.Navigation
                             || p.Customized_Target != null && p.Customized_Target.Contains(SearchFilter, StringComparer.InvariantCultureIgnoreCase)
                             || p.CoPresenters?.Contains(SearchFilter, StringComparer.InvariantCultureIgnoreCase) == true)) == true));
 
-            // Uses the first day group of the filtered result. First() throws when nothing
-            // matches.
-            return new SessionsGroupingData(sessions.GroupBy(s => s.StartDateTime.DayOfWeek).First());
+            // Uses the first day group of the filtered result, or null when nothing matches.
+            var firstGroup = sessions.GroupBy(s => s.StartDateTime.DayOfWeek).FirstOrDefault();
+            return firstGroup == null ? null : new SessionsGroupingData(firstGroup);
         }
 
         bool UpcomingSelection(Session session) => session.SessionState == SessionState.Upcoming

@@ -77,6 +77,7 @@ namespace ZALVINIA.Views.Navigation
             var today = dates.Contains (day);
             if (today || loadNow) {
                 Task.Run (async () => {
+                    try {
 
                     await sync.ConnectAsync ();
 
@@ -101,6 +102,16 @@ namespace ZALVINIA.Views.Navigation
                         this.CurrentDayLabel.Opacity = 1;
                     });
 
+                    } catch (Exception ex) {
+                        Device.BeginInvokeOnMainThread (() => {
+                            this.SessionList.IsVisible = true;
+                            this.SessionList.Opacity = 1;
+                            this.LoadingLabel.Opacity = 0;
+                            this.LoadingLabel.IsVisible = false;
+                            this.CurrentDayLabel.Opacity = 1;
+                            DisplayAlert ("Error", ex.Message, "OK");
+                        });
+                    }
                 });
             } else {
                 this.ViewModel.RefreshCommand.Execute (null);
@@ -111,7 +122,8 @@ namespace ZALVINIA.Views.Navigation
             MessagingService.Current.Unsubscribe<MessagingServiceAlert>(MessagingServiceAlert.AlertSignalName);
             MessagingService.Current.Subscribe<MessagingServiceAlert>(MessagingServiceAlert.AlertSignalName, async (s, arg) =>
             {
-                var task = Device.InvokeOnMainThreadAsync(() => FormsToolkit.MessagingService.Current.SendMessage(MessagingServiceAlert.AlertSignalName, arg));
+                await Device.InvokeOnMainThreadAsync(() => DisplayAlert(arg.Title, arg.Message, arg.Cancel));
+                arg.OnCompleted?.Invoke();
             });
         }
 

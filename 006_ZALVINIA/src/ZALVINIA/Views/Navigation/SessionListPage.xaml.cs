@@ -225,11 +225,11 @@ namespace ZALVINIA.Views.Navigation
             {
                 if (Device.OS == TargetPlatform.Android)
                 {
-                    // On Android the refilter waits 500 ms, off the UI thread.
+                    // On Android the refilter waits 500 ms off the UI thread, then runs on it.
                     Task.Run(async () =>
                     {
                         Thread.Sleep(500);
-                        UpdatePage();
+                        Device.BeginInvokeOnMainThread(UpdatePage);
                     });
                 }
                 else
@@ -494,6 +494,7 @@ namespace ZALVINIA.Views.Navigation
             catch (Exception ex)
             {
                 Console.WriteLine(ex.Message);
+                sessionsViewModel.IsBusyActivity = false;
             }
             finally
             {

@@ -100,7 +100,7 @@ namespace ZALVINIA.Views.Navigation
                 }
                 else
                 {
-                    var success = AttendeeService.RemoveAttendeeRating(listItemTemp).Result;
+                    var success = await AttendeeService.RemoveAttendeeRating(listItemTemp);
 
                     if (success)
                         DependencyService.Get<IToast>().ShowShort(GlobalsHelper.FeedbackRemoved);

@@ -145,14 +145,15 @@ namespace ZALVINIA.Views.Navigation
                         }
                     }
 
-                    // Only reset on success; if navigation throws, IsBusyActivity stays true and
-                    // later taps are ignored.
+                    // Reset here on success; if navigation throws, the catch block resets
+                    // IsBusyActivity so later taps are handled.
                     userSessionsViewModel.IsBusyActivity = false;
                 }
             }
             catch (Exception ex)
             {
                 Console.WriteLine(ex.Message);
+                userSessionsViewModel.IsBusyActivity = false;
             }
             finally
             {

@@ -17,6 +17,9 @@ namespace ZALVINIA.Droid
         {
             base.OnElementChanged(e);
 
+            if (e.NewElement == null)
+                return;
+
             // A disabled switch only gets the grey thumb tint and no change handler, so its tint
             // is not updated on toggle.
             if(e.NewElement.IsEnabled == true)

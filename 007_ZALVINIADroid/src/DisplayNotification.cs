@@ -17,6 +17,7 @@ namespace ZALVINIA.Droid
 	{
 		protected override void OnCreate(Bundle bundle)
 		{			
+			base.OnCreate(bundle);
 			// A missing intent, missing extras, or null or empty text all close the activity at
 			// once.
 			if (Intent == null || Intent.Extras == null || string.IsNullOrEmpty(Intent.Extras.GetString(Intent.ExtraText)))

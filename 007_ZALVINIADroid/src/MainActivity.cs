@@ -227,6 +227,7 @@ namespace ZALVINIA.Droid
         public static string EXTRA_USERNAME = "userName";
         private OpenId.AppAuth.AuthorizationService authService;
         private OpenId.AppAuth.AuthState appAuthState;
+        private string authRequestState;
         private static RandomNumberGenerator random = RandomNumberGenerator.Create();
 
         private void DraroroLoginCallback(DoDraroroLogin doDraroroLogin)
@@ -282,6 +283,7 @@ namespace ZALVINIA.Droid
                 authRequestBuilder.SetPrompt("login");
             }
             String state = RandomString(12);
+            authRequestState = state;
             var authRequest = authRequestBuilder
                 .SetScope("openid")
                 .SetState(state)
@@ -303,7 +305,7 @@ namespace ZALVINIA.Droid
             Intent cancel = new Intent(this, typeof(TokenActivity));
             cancel.PutExtra("cancel", "Cancelled");
             PendingIntent successPendingIntent = PendingIntent.GetActivity(this, 0, success, 0);
-            PendingIntent cancelPendingIntent = PendingIntent.GetActivity(this, 0, cancel, 0);
+            PendingIntent cancelPendingIntent = PendingIntent.GetActivity(this, 1, cancel, 0);
 
             var x = authService.CreateCustomTabsIntentBuilder().SetToolbarColor((int)this.Resources.GetColor(Resource.Color.colorEMSPrimaryDark)).Build();
 
@@ -526,8 +528,12 @@ namespace ZALVINIA.Droid
                         var state = uri.GetQueryParameter("state");
 
                         var response = AuthorizationResponse.FromIntent(intent);
-                        MessagingCenter.Send(new DraroroLoggedIn { UserName = userName }, Globals.DraroroLogin);
-                        Globals.SetLoggeIn(userName);
+                        if (response != null && appAuthState != null && authRequestState != null && authRequestState.Equals(response.State) && response.AuthorizationCode != null)
+                        {
+                            authRequestState = null;
+                            appAuthState.Update(response, null);
+                            PerformTokenRequest(response.CreateTokenExchangeRequest());
+                        }
                         return true;
                     }
                 }

@@ -57,6 +57,8 @@ namespace OpenId.AppAuth
 	public class AuthorizationResponse : Java.Lang.Object
 	{
 		public AuthorizationRequest Request => null;
+		public string State => null;
+		public string AuthorizationCode => null;
 		public TokenRequest CreateTokenExchangeRequest () => new TokenRequest ();
 		public static AuthorizationResponse FromIntent (Intent dataIntent) => null;
 	}

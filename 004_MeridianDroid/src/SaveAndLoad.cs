@@ -47,8 +47,9 @@ namespace Meridian.Droid
         public async Task SaveBytesAsync(string filename, byte[] bytes)
         {
             string pathToFile = CreatePathToFile(filename);
-            // The buffer size is set to the byte count, so the whole array goes out in one write.
-            using (FileStream sw = File.Create(pathToFile, bytes.Length, FileOptions.Asynchronous))
+            // The buffer size is set to the byte count (at least one byte), so the whole array goes
+            // out in one write.
+            using (FileStream sw = File.Create(pathToFile, Math.Max(1, bytes.Length), FileOptions.Asynchronous))
             {
                 await sw.WriteAsync(bytes, 0, bytes.Length);
             }

@@ -23,9 +23,9 @@ namespace ZALVINIA.Droid
 		{
 			var filePath = CreatePathToFile(filename);
 			var options = FileOptions.Asynchronous;
-			// Buffer size equals the payload length; a null array throws before the file is
-			// created, while an empty one throws from File.Create.
-			using (Stream sw = File.Create(filePath, bytes.Length, options))
+			// Buffer size equals the payload length (at least one byte); a null array throws
+			// before the file is created.
+			using (Stream sw = File.Create(filePath, Math.Max(1, bytes.Length), options))
 			{
 				await sw.WriteAsync(bytes, 0, bytes.Length);
 			}

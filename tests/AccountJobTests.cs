@@ -145,6 +145,16 @@ namespace ZALVINIA.Tests
                 Assert.Empty(run.Server.Rows("Installations"));
                 Assert.Null(await Local("UserSchedule", "u2_t2"));
                 Assert.Null(Credentials);
+
+                // Logged in again, then out with the backend out of reach: the account and the data go all the same.
+                await run.LogInAsync("sam@example.com", "sam-pw");
+                await run.Until(() => App.UserSessions?.Any() == true);
+                run.Server.Dispose();
+                await Device.InvokeOnMainThreadAsync(() => menu.SelectedItem = ZALVINIA.Data.MainMenuDS.MenuItemsGroupedByCategory.Single().Single(i => i.Name == Resx.AppResources.Logout));
+                await run.Until(() => run.TopModal is LoginPage);
+                run.Settle();
+                Assert.Null(await Local("UserSchedule", "u2_t2"));
+                Assert.Null(Credentials);
             }
         }
 

@@ -495,6 +495,13 @@ namespace ZALVINIA.Tests
                 Directory.CreateDirectory(Path.Combine(run.Folder, "other-device"));
                 await OnMain(() => MeridianGlobals.UpdateProject(project));
                 Assert.Equal(ServiceState.Serviced, (await AssetTags(run))[0].TagDBInfo.Serviced);
+
+                // Read on the main thread with nothing cached, as the tag map reads them: the load does not wait on that thread.
+                MeridianGlobals.AssetTagList = null;
+                RestService._meridianAssetTags = null;
+                var read = Device.InvokeOnMainThreadAsync(() => MeridianGlobals.AssetTagList.Count);
+                Assert.Same(read, await Task.WhenAny(read, Task.Delay(10000)));
+                Assert.Equal(2, await read);
             }
         }
     }

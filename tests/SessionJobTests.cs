@@ -271,6 +271,14 @@ namespace ZALVINIA.Tests
                 await Device.InvokeOnMainThreadAsync(() => row.Children.OfType<Switch>().Single().IsToggled = false);
                 await run.Until(() => Listed(wednesday).SequenceEqual(new[] { "t2" }) && !wednesday.userSessionsViewModel.IsBusyActivity);
                 Assert.Equal("u1_t2", Booked(run));
+
+                // Unticked, then the removal cancelled: the session stays, and so does its switch.
+                run.AlertAnswer = a => false;
+                var left = ((Grid)((ContentView)((ViewCell)((ITemplatedItemsView<Cell>)wednesday.FindByName<ListView>("UserSessionList")).TemplatedItems[0]).View).Content).Children.OfType<Switch>().Single();
+                await Device.InvokeOnMainThreadAsync(() => left.IsToggled = false);
+                await run.Until(() => left.IsToggled && !wednesday.userSessionsViewModel.IsBusyActivity);
+                Assert.Equal(new[] { "t2" }, Listed(wednesday));
+                Assert.Equal("u1_t2", Booked(run));
             }
         }
 

@@ -93,6 +93,16 @@ namespace ZALVINIA.Tests
 
             Assert.True(handled);
             Assert.Equal("INV-42", MeridianGlobals.InviteToAccept);
+
+            // The sign-in redirect opened with no authorization under way signs nobody in.
+            var signedIn = new List<string>();
+            var subscriber = new object();
+            MessagingCenter.Subscribe<ZALVINIA.ViewModels.DraroroLoggedIn>(subscriber, ZALVINIA.Globals.DraroroLogin, m => signedIn.Add(m.UserName));
+            var redirect = new Intent(Intent.ActionView, new LinkUri("com.draroro.pn.epg", "/login/100"));
+            handled = (bool)typeof(MainActivity).GetMethod("GetUrlValues", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(new MainActivity(), new object[] { redirect });
+            MessagingCenter.Unsubscribe<ZALVINIA.ViewModels.DraroroLoggedIn>(subscriber, ZALVINIA.Globals.DraroroLogin);
+            Assert.True(handled);
+            Assert.Empty(signedIn);
         }
     }
 }

@@ -696,8 +696,8 @@ namespace ZALVINIA.ViewModels
                 InputAlertDialogBase<bool> popup = new InputAlertDialogBase<bool>(inputView, 255);
                 // The popup's task completes with the button pressed. The popup is then closed
                 // here rather than by the view.
-                inputView.ConfirmButtonEventHandler += (s, obj) => popup.PageClosedTaskCompletionSource.SetResult(true);
-                inputView.CancelButtonEventHandler += (s, obj) => popup.PageClosedTaskCompletionSource.SetResult(false);
+                inputView.ConfirmButtonEventHandler += (s, obj) => popup.PageClosedTaskCompletionSource.TrySetResult(true);
+                inputView.CancelButtonEventHandler += (s, obj) => popup.PageClosedTaskCompletionSource.TrySetResult(false);
                 await Navigation.PushPopupAsync(popup);
 
                 bool confirm = await popup.PageClosedTask;
@@ -725,6 +725,11 @@ namespace ZALVINIA.ViewModels
                             if (newUserScheduleItem != null)
                             {
                                 currentSession.IsUserSchedule = true;
+                            }
+                            else if (conflictSession != null && await AddItemToSchedule(conflictSession.SessionTime, sm) != null)
+                            {
+                                conflictSession.SessionTime.IsUserSchedule = true;
+                                SetUserScheduleItemSelected(conflictSession, true);
                             }
                         }
                         // this catch handles the case where the insert fails platform side (a know problem might be a force quite while the insert request returns)
@@ -757,6 +762,11 @@ namespace ZALVINIA.ViewModels
                         catch (Exception ex)
                         {
                             UserDialogs.Instance.Alert(ex.Message, "Error", "ok");
+                            if (newUserScheduleItem == null && conflictSession != null && await AddItemToSchedule(conflictSession.SessionTime, sm) != null)
+                            {
+                                conflictSession.SessionTime.IsUserSchedule = true;
+                                SetUserScheduleItemSelected(conflictSession, true);
+                            }
                         }
                         App.UserSessionPropertyChanged = true;
                         App.UserSessions = await sm.UserScheduleStore.GetItemsAsync();
@@ -794,8 +804,8 @@ namespace ZALVINIA.ViewModels
                 "Replace", "Cancel");
 
                 InputAlertDialogBase<bool> popup = new InputAlertDialogBase<bool>(inputView, 255);
-                inputView.ConfirmButtonEventHandler += (s, obj) => popup.PageClosedTaskCompletionSource.SetResult(true);
-                inputView.CancelButtonEventHandler += (s, obj) => popup.PageClosedTaskCompletionSource.SetResult(false);
+                inputView.ConfirmButtonEventHandler += (s, obj) => popup.PageClosedTaskCompletionSource.TrySetResult(true);
+                inputView.CancelButtonEventHandler += (s, obj) => popup.PageClosedTaskCompletionSource.TrySetResult(false);
                 await Navigation.PushPopupAsync(popup);
 
                 bool confirm = await popup.PageClosedTask;
@@ -822,6 +832,11 @@ namespace ZALVINIA.ViewModels
                             {
                                 currentSession.IsUserSchedule = true;
                             }
+                            else if (conflictSession != null && await AddItemToSchedule(conflictSession.SessionTime, sm) != null)
+                            {
+                                conflictSession.SessionTime.IsUserSchedule = true;
+                                SetUserScheduleItemSelected(conflictSession, true);
+                            }
                         }
                         // this catch handles the case where the insert fails platform side (a know problem might be a force quite while the insert request returns)
                         //all db work is done platform side
@@ -845,6 +860,11 @@ namespace ZALVINIA.ViewModels
                         catch (Exception ex)
                         {
                             UserDialogs.Instance.Alert(ex.Message, "Error", "ok");
+                            if (newUserScheduleItem == null && conflictSession != null && await AddItemToSchedule(conflictSession.SessionTime, sm) != null)
+                            {
+                                conflictSession.SessionTime.IsUserSchedule = true;
+                                SetUserScheduleItemSelected(conflictSession, true);
+                            }
                         }
                         App.UserSessionPropertyChanged = true;
                         App.UserSessions = await sm.UserScheduleStore.GetItemsAsync();

@@ -14,7 +14,7 @@ using ZALVINIA.Views.Navigation;
 
 namespace ZALVINIA.Tests
 {
-    /// <summary>Jobs 2-5 and 25: log in, forgot password, log out, the home dashboard, app out of date and purge.</summary>
+    /// <summary>The account jobs: log in, forgot password, log out, the home dashboard, app out of date and purge.</summary>
     public class AccountJobTests
     {
         static NavigationPage Detail(AppRun run) => (NavigationPage)((MainPage)run.App.MainPage).Detail;

@@ -13,7 +13,7 @@ using MenuItem = ZALVINIA.Models.MenuItem;
 
 namespace ZALVINIA.Tests
 {
-    /// <summary>The content jobs (13, 15-19, 23, 24), logged in through the LoginPage, on the data below.</summary>
+    /// <summary>The content jobs (speakers, exhibitors, notifications, prizes, feedback, event info, social buzz, about), logged in through the LoginPage, on the data below.</summary>
     public class ContentJobTests
     {
         // Ann (attendee), Sam (speaker sp1, Draroro) and Pat (partner); two sessions by Sam; Ann's two

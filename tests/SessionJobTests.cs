@@ -16,7 +16,7 @@ using ZALVINIA.Views.PopupDialogs;
 
 namespace ZALVINIA.Tests
 {
-    /// <summary>Session jobs (issue 10), driven as ann (u1) through the app's pages on the example data.</summary>
+    /// <summary>Session jobs, driven as ann (u1) through the app's pages on the example data.</summary>
     public class SessionJobTests
     {
         /// <summary>The app started and logged in (as ann unless told), its data loaded (the welcome walkthrough already seen).</summary>

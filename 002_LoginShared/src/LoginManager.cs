@@ -170,7 +170,7 @@ namespace LoginShared
                         }
                         else
                         {
-                            ((ITokenHandler)(loginHandler as IExternalLoginHandler)).RefreshToken(userName);
+                            ((ITokenHandler)loginHandler).RefreshToken(userName);
                             external = true;
                         }
                     }
@@ -194,7 +194,7 @@ namespace LoginShared
                         }
                         else
                         {
-                            ((ITokenHandler)(loginHandler as IExternalLoginHandler)).RefreshToken(userName);
+                            ((ITokenHandler)loginHandler).RefreshToken(userName);
                             external = true;
                         }
                     }

@@ -2025,8 +2025,7 @@ PLACEMARK_PICKER_CODE = 42,
                             bool aexists = friends.Any(friend => item.Key == friend.Key);
 
                             var val2 = item.IsInSameMapAndSharing(mapView.MapKey);
-                            var res = !aexists || !val2;
-                            return res;
+                            return !aexists || !val2;
                         });
                     System.Console.WriteLine("Friends Removing Count {0}", friendsToRemove.Count);
                     List<Com.Sysanex.Meridian.Maps.Marker> markersToRemove = new List<Com.Sysanex.Meridian.Maps.Marker>();
@@ -2064,9 +2063,7 @@ PLACEMARK_PICKER_CODE = 42,
 
                             var y3 = mapView.MapKey.Id;
                             var e3 = q2.Equals(y3);
-                            var val = !c1 && s && e3;
-
-                            return val;
+                            return !c1 && s && e3;
                         });
                     System.Console.WriteLine("Friends Adding Count {0}", friendsToAdd.Count);
                     foreach (var f in friendsToAdd) {
@@ -2522,7 +2519,7 @@ PLACEMARK_PICKER_CODE = 42,
             JSONObject jlocation = new JSONObject();
             jlocation.Put("location", locationobj);
             jlocation.Put("timestamp", (double)1);
-            jlocation.Put("confidence", (double)0.5);
+            jlocation.Put("confidence", 0.5);
             JSONObject calcs = new JSONObject();
             calcs.Put("default", jlocation);
             jtb.Put("calculations", calcs);

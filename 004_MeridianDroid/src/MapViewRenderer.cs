@@ -407,7 +407,7 @@ namespace Meridian.Droid
                     if (Build.VERSION.SdkInt < BuildVersionCodes.Lollipop)
                     {
                         // Instead, we manually need to wrap the Drawable and apply the tint			
-                        Android.Graphics.Drawables.Drawable wrapDrawable = Android.Support.V4.Graphics.Drawable.DrawableCompat.Wrap((Android.Graphics.Drawables.Drawable)activityIndicator.IndeterminateDrawable);
+                        Android.Graphics.Drawables.Drawable wrapDrawable = Android.Support.V4.Graphics.Drawable.DrawableCompat.Wrap(activityIndicator.IndeterminateDrawable);
                         Android.Support.V4.Graphics.Drawable.DrawableCompat.SetTint(wrapDrawable, Color.ParseColor(MeridianGlobals.CurrentProject.BrandColor));
                         activityIndicator.IndeterminateDrawable = (Android.Graphics.Drawables.Drawable)Android.Support.V4.Graphics.Drawable.DrawableCompat.Unwrap(wrapDrawable);
                     }
@@ -1928,9 +1928,7 @@ namespace Meridian.Droid
                 var sz = new Xamarin.Forms.Size(Control.MeasuredWidth, Control.MeasuredHeight);
                 var smin = MinimumSize();
 
-                var sr = new SizeRequest(sz, smin);
-
-                return sr;
+                return new SizeRequest(sz, smin);
             }
 
             return base.GetDesiredSize(widthConstraint, heightConstraint);
@@ -1994,7 +1992,7 @@ namespace Meridian.Droid
                     if (Build.VERSION.SdkInt < BuildVersionCodes.Lollipop)
                     {
                         // Instead, we manually need to wrap the Drawable and apply the tint			
-                        Android.Graphics.Drawables.Drawable wrapDrawable = Android.Support.V4.Graphics.Drawable.DrawableCompat.Wrap((Android.Graphics.Drawables.Drawable)activityIndicator.IndeterminateDrawable);
+                        Android.Graphics.Drawables.Drawable wrapDrawable = Android.Support.V4.Graphics.Drawable.DrawableCompat.Wrap(activityIndicator.IndeterminateDrawable);
                         Android.Support.V4.Graphics.Drawable.DrawableCompat.SetTint(wrapDrawable, Color.ParseColor(MeridianGlobals.CurrentProject.BrandColor));
                         activityIndicator.IndeterminateDrawable = (Android.Graphics.Drawables.Drawable)Android.Support.V4.Graphics.Drawable.DrawableCompat.Unwrap(wrapDrawable);
                     }
@@ -2025,7 +2023,7 @@ namespace Meridian.Droid
             mapFragment.SetMapEventListener(this);
             mapFragment.SetDirectionsEventListener(this);
 
-            var oneImageView = (ImageView)_view.FindViewById<ImageView>(Resource.Id.oneImgView);
+            var oneImageView = _view.FindViewById<ImageView>(Resource.Id.oneImgView);
             // The same view is kept across attaches, so the handler is added only once.
             if (!levelPickerClickHooked)
             {
@@ -2311,10 +2309,8 @@ namespace Meridian.Droid
         /// </summary>
         public void OnSearchResult(SearchResponse response)
         {
-            var res = response.Results;
-            var tres = res.ToList();
-            var t1 = tres.OrderBy(x => x.Placemark?.Name);
-            var t2 = t1.ToList();
+            var tres = response.Results.ToList();
+            var t2 = tres.OrderBy(x => x.Placemark?.Name).ToList();
 
             results.AddRange(t2);
             adapter.results.AddRange(t2);

@@ -802,7 +802,7 @@ namespace Meridian.Droid
                 // Look for the appropriate tag marker.
                 if (tagMarkers.ElementAt(i).Value == tempMarker)
                 {
-                    TagLocationMarker marker = (TagLocationMarker)tempMarker;
+                    TagLocationMarker marker = tempMarker;
                     builderR.AddMarker(marker);
 
                 }

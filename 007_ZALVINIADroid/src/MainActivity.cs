@@ -112,8 +112,8 @@ namespace ZALVINIA.Droid
             _locale = Resources.Configuration.Locale;
             if (IsPlayServicesAvailable())
             {
-                Log.Debug("MainActivity", "Google App ID: " + Resource.String.google_app_id);
-                Log.Debug("MainActivity", "InstanceID Master Token: " + Firebase.Iid.FirebaseInstanceId.Instance.Token);
+                Log.Debug(TAG, "Google App ID: " + Resource.String.google_app_id);
+                Log.Debug(TAG, "InstanceID Master Token: " + Firebase.Iid.FirebaseInstanceId.Instance.Token);
                 // Start IntentService to register this application with FCM.
                 FcmRegService.RegisterForRemoteNotifications(ApplicationContext);
             }

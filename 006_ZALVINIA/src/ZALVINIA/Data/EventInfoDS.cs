@@ -20,14 +20,13 @@ namespace ZALVINIA.Data
     internal static async Task<List<Shared.Models.Content>> GetGeneralInfoDataAsync()
     {
       var eventInfoItems = await Globals.StoreManagerInstance.ContentStore.GetItemsListAsync<Shared.Models.Content>(ContentCategory.generalInfo, true);
-      // The cast to Int32 means the sort is by numeric Index value.
-      return eventInfoItems.OrderBy(x => (Int32)x.Index).ToList();
+      return eventInfoItems.OrderBy(x => x.Index).ToList();
     }
 
     internal static async Task<List<Shared.Models.Content>> GetAgendaDataAsync()
     {
       var eventInfoItems = await Globals.StoreManagerInstance.ContentStore.GetItemsListAsync<Shared.Models.Content>(ContentCategory.agenda, true);
-      return eventInfoItems.OrderBy(x => (Int32)x.Index).ToList();
+      return eventInfoItems.OrderBy(x => x.Index).ToList();
     }
     /// <summary>
     /// The colour "#da3f80" appears twice, so the cycle has a repeat.

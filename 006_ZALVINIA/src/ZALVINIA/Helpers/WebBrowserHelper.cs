@@ -105,7 +105,7 @@ namespace ZALVINIA.Helpers
 
       var accentColor = new Plugin.Share.Abstractions.ShareColor { A = 255, R = (int)(accent.R * 255), G = (int)(accent.G * 255), B = (int)(accent.B * 255) };
       // toolbarColor is built but not passed in the options below.
-      var toolbarColor = new Plugin.Share.Abstractions.ShareColor { A = 255, R = (int)(118), G = (int)(53), B = (int)(235) };
+      var toolbarColor = new Plugin.Share.Abstractions.ShareColor { A = 255, R = 118, G = 53, B = 235 };
       await Plugin.Share.CrossShare.Current.OpenBrowser(pageLink, new Plugin.Share.Abstractions.BrowserOptions
       {
         ChromeShowTitle = false,

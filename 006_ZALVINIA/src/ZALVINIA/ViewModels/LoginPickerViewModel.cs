@@ -136,10 +136,9 @@ namespace ZALVINIA.ViewModels
                     httpClient.DefaultRequestHeaders.Accept.Add(
                         new MediaTypeWithQualityHeaderValue("application/json"));
 
-                    string contentUrl = inspect_url;
                     // String.Format with an empty argument only matters if the URL holds a "{0}"
                     // placeholder; a URL containing other braces throws FormatException here.
-                    Uri uri = new Uri(String.Format(contentUrl, string.Empty));
+                    Uri uri = new Uri(String.Format(inspect_url, string.Empty));
 
                     HttpResponseMessage result = await httpClient.PostAsync(uri, content);
 
@@ -233,8 +232,7 @@ namespace ZALVINIA.ViewModels
                     httpClient.DefaultRequestHeaders.Accept.Add(
                         new MediaTypeWithQualityHeaderValue("application/json"));
 
-                    string contentUrl = revocationUrl;
-                    Uri uri = new Uri(String.Format(contentUrl, string.Empty));
+                    Uri uri = new Uri(String.Format(revocationUrl, string.Empty));
 
                     HttpResponseMessage result = await httpClient.PostAsync(uri, content);
 

@@ -103,8 +103,7 @@ namespace ZALVINIA.ViewModels
                     }
                 }
 
-                var x_tempList = tempList;
-                return x_tempList;
+                return tempList;
             }
         }
 

@@ -25,8 +25,7 @@ namespace ZALVINIA.Views.Navigation
             this.BindingContext = fbvm;
             Title = AppResources.ApplicationFeedback;            
 
-            INavigation navigation = Navigation;
-            fbvm.Navigation = navigation;
+            fbvm.Navigation = Navigation;
 
             PleaseRateThisAppFrom1to5.Text = AppResources.PleaseRateThisAppFrom1to5;
             CommentsOnApp.Text = AppResources.CommentsOnApp;

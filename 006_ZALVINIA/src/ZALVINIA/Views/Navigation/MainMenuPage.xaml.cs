@@ -57,7 +57,7 @@ namespace ZALVINIA.Views.Navigation
 
                     if (authState != null)
                     {
-                        Globals.AuthState = (OpenIdAuthState) authState;
+                        Globals.AuthState = authState;
                     }
                 });
 

@@ -520,9 +520,9 @@ PLACEMARK_PICKER_CODE = 42,
             opts.AccentColor = accentColor;
             mapFragment.MapView.Options = (opts);
 
-            ImageView calumoutButton = (ImageView)mapFragment.MapView.FindViewById(Resource.Id.mr_callout_button);
-            if (calumoutButton != null) {
-                calumoutButton.SetBackgroundColor(accentColor);
+            ImageView calloutButton = (ImageView)mapFragment.MapView.FindViewById(Resource.Id.mr_callout_button);
+            if (calloutButton != null) {
+                calloutButton.SetBackgroundColor(accentColor);
             }
 
             ProgressBar progressBar = (ProgressBar)mapFragment.MapView.FindViewById(Resource.Id.mr_callout_button_loading);
@@ -533,10 +533,10 @@ PLACEMARK_PICKER_CODE = 42,
 
         void RefreshMapLabel() {
             TextView mapLabel = (TextView)_view.FindViewById(Resource.Id.textViewMap);
-            TextView albel2 = (TextView)_view.FindViewById(Resource.Id.textViewLocation);
+            TextView locationLabel = (TextView)_view.FindViewById(Resource.Id.textViewLocation);
             if (mapFragment.MapView != null && mapFragment.MapView.MapInfo != null) {
                 mapLabel.Text = mapFragment.MapView.MapInfo.GroupName;
-                albel2.Text = mapFragment.MapView.MapInfo.Name;
+                locationLabel.Text = mapFragment.MapView.MapInfo.Name;
             }
         }
 
@@ -1092,7 +1092,7 @@ PLACEMARK_PICKER_CODE = 42,
             }
             mapFragment.MapView.CommitTransaction(builder.Build());
 
-            var builde2r = new Transaction.Builder()
+            var updateBuilder = new Transaction.Builder()
                 .SetType(Transaction.Type.Update);
             for (var i = 0; i < tagMarkers.Values.Count; i++) {
                 var item = tagMarkers.ElementAt(i).Value;
@@ -1106,16 +1106,16 @@ PLACEMARK_PICKER_CODE = 42,
                     tM.MaxZoomLevel = MapInfo.ZoomLevel.ZoomLevelAtom;
                     tM.Collision = false;
                     tagMarkers[key] = tM;
-                    builde2r.AddMarker(tM);
+                    updateBuilder.AddMarker(tM);
                 }else {
-                    builde2r.AddMarker(item);
+                    updateBuilder.AddMarker(item);
                 }
 
 
 
             }
 
-            mapFragment.MapView.CommitTransaction(builde2r.Build());
+            mapFragment.MapView.CommitTransaction(updateBuilder.Build());
         }
 
         public void ShowDialog(Com.Sysanex.Meridian.Maps.Marker p0, TagBeacon tb) {
@@ -2022,10 +2022,10 @@ PLACEMARK_PICKER_CODE = 42,
                             if (item.Location == null || !userSharing) {
                                 return true;
                             }
-                            bool aexists = friends.Any(friend => item.Key == friend.Key);
+                            bool inFriendList = friends.Any(friend => item.Key == friend.Key);
 
-                            var val2 = item.IsInSameMapAndSharing(mapView.MapKey);
-                            return !aexists || !val2;
+                            var onSameMapAndSharing = item.IsInSameMapAndSharing(mapView.MapKey);
+                            return !inFriendList || !onSameMapAndSharing;
                         });
                     System.Console.WriteLine("Friends Removing Count {0}", friendsToRemove.Count);
                     List<Com.Sysanex.Meridian.Maps.Marker> markersToRemove = new List<Com.Sysanex.Meridian.Maps.Marker>();
@@ -2055,15 +2055,15 @@ PLACEMARK_PICKER_CODE = 42,
                             if (item.Location == null || !userSharing) {
                                 return false;
                             }
-                            bool s = (bool)item.Location.Sharing || item.Sharing;
+                            bool isSharing = (bool)item.Location.Sharing || item.Sharing;
 
-                            var c1 = friendMarkers.ContainsKey(item.Key);
+                            var hasMarker = friendMarkers.ContainsKey(item.Key);
 
-                            var q2 = item.Location.MapKey.Id;
+                            var friendMapId = item.Location.MapKey.Id;
 
-                            var y3 = mapView.MapKey.Id;
-                            var e3 = q2.Equals(y3);
-                            return !c1 && s && e3;
+                            var currentMapId = mapView.MapKey.Id;
+                            var onCurrentMap = friendMapId.Equals(currentMapId);
+                            return !hasMarker && isSharing && onCurrentMap;
                         });
                     System.Console.WriteLine("Friends Adding Count {0}", friendsToAdd.Count);
                     foreach (var f in friendsToAdd) {

@@ -1121,10 +1121,10 @@ namespace Meridian.Droid
                 var pm = ((PlacemarkMarker)p0).Placemark;
                 if (pm != null)
                 {
-                    var spdfc = new SinglePlacemark();
-                    CopyPlacemarkToSinglePlacemark(pm, spdfc);
+                    var singlePlacemark = new SinglePlacemark();
+                    CopyPlacemarkToSinglePlacemark(pm, singlePlacemark);
 
-                    MessagingCenter.Send(spdfc, MeridianMessages.PlacemarkDeselectedOnMap);
+                    MessagingCenter.Send(singlePlacemark, MeridianMessages.PlacemarkDeselectedOnMap);
                 }
                 return false;
             }
@@ -1177,10 +1177,10 @@ namespace Meridian.Droid
 
                 if (pm != null)
                 {
-                    var spdfc = new SinglePlacemark();
-                    CopyPlacemarkToSinglePlacemark(pm, spdfc);
+                    var singlePlacemark = new SinglePlacemark();
+                    CopyPlacemarkToSinglePlacemark(pm, singlePlacemark);
 
-                    MessagingCenter.Send(spdfc, MeridianMessages.PlacemarkSelectedOnMap);
+                    MessagingCenter.Send(singlePlacemark, MeridianMessages.PlacemarkSelectedOnMap);
                 }
 
                 Device.BeginInvokeOnMainThread(() =>
@@ -1221,23 +1221,22 @@ namespace Meridian.Droid
         /// </summary>
         public void UpdateMarker(Marker p0)
         {
-            var tb = tagMarkers.FirstOrDefault(item => item.Value == p0).Value;
-            TagLocationMarker ttb = (TagLocationMarker)p0;
+            TagLocationMarker updatedMarker = (TagLocationMarker)p0;
 
             foreach (AssetTag tag in MeridianGlobals.AssetTagList)
             {
-                if (tag.Name == ttb.Name)
+                if (tag.Name == updatedMarker.Name)
                 {
-                    tag.TagDBInfo.Serviced = ttb.Info.Serviced;
+                    tag.TagDBInfo.Serviced = updatedMarker.Info.Serviced;
                 }
             }
 
             var builder = new Transaction.Builder().SetType(Transaction.Type.Remove);
             for (int i = 0; i < tagMarkers.Values.Count; i++)
             {
-                if (tagMarkers.ElementAt(i).Value == ttb)
+                if (tagMarkers.ElementAt(i).Value == updatedMarker)
                 {
-                    builder.AddMarker(ttb);
+                    builder.AddMarker(updatedMarker);
                 }
             }
             mapFragment.MapView.CommitTransaction(builder.Build());
@@ -1245,23 +1244,23 @@ namespace Meridian.Droid
             var builderTwo = new Transaction.Builder().SetType(Transaction.Type.Update);
             for (int i = 0; i < tagMarkers.Values.Count; i++)
             {
-                var bacon = tagMarkers.ElementAt(i).Value;
-                if (bacon == ttb)
+                var marker = tagMarkers.ElementAt(i).Value;
+                if (marker == updatedMarker)
                 {
-                    bacon.Info.Serviced = ttb.Info.Serviced;
+                    marker.Info.Serviced = updatedMarker.Info.Serviced;
                     var tag = tagMarkers.FirstOrDefault(item => item.Value == p0).Key;
                     // Markers are 60 dp on a side, turned into pixels with the screen density. For
                     // example, a density of 2.0 gives 120 px.
-                    var newBacon = new TagLocationMarker(Context, tag, ttb.Info, Convert.ToInt32(60 * screenDensity));
-                    newBacon.MinZoomLevel = MapInfo.ZoomLevel.ZoomLevelWorld;
-                    newBacon.MaxZoomLevel = MapInfo.ZoomLevel.ZoomLevelAtom;
-                    newBacon.Collision = false;
-                    tagMarkers[tag] = newBacon;
-                    builderTwo.AddMarker(newBacon);
+                    var newMarker = new TagLocationMarker(Context, tag, updatedMarker.Info, Convert.ToInt32(60 * screenDensity));
+                    newMarker.MinZoomLevel = MapInfo.ZoomLevel.ZoomLevelWorld;
+                    newMarker.MaxZoomLevel = MapInfo.ZoomLevel.ZoomLevelAtom;
+                    newMarker.Collision = false;
+                    tagMarkers[tag] = newMarker;
+                    builderTwo.AddMarker(newMarker);
                 }
                 else
                 {
-                    builderTwo.AddMarker(bacon);
+                    builderTwo.AddMarker(marker);
                 }
             }
             mapFragment.MapView.CommitTransaction(builderTwo.Build());

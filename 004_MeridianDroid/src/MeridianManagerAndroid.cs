@@ -554,7 +554,7 @@ namespace Meridian.Droid
 
             if(appContext != null) { 
 
-            System.Threading.Thread RadaeeThread = new System.Threading.Thread(delegate () { 
+            System.Threading.Thread reverseGeocodeThread = new System.Threading.Thread(delegate () { 
             //Gets reverse geocoded address
                 try
                 {
@@ -572,7 +572,7 @@ namespace Meridian.Droid
                 }
 
             });
-            RadaeeThread.Start();
+            reverseGeocodeThread.Start();
                          
             }
             if (location != null)

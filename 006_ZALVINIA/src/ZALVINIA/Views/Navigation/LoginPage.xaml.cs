@@ -178,7 +178,7 @@ namespace ZALVINIA.Views.Navigation
                 }
             };
 			var forgotTap = new TapGestureRecognizer();
-			forgotTap.Tapped += (s, e) => OnRegisterClicked();
+			forgotTap.Tapped += (s, e) => OnForgotPasswordTapped();
 			LabForgot.GestureRecognizers.Add(forgotTap);
 			MessagingCenter.Subscribe<AppUser, DisplayAlertMessage>(this, AppUser.AppUserMessage, DisplayAlertMessageCallback);
         }
@@ -258,7 +258,7 @@ namespace ZALVINIA.Views.Navigation
 			var sm = StoreManager.Instance;
 			App.LoggedInUser = (await sm.UserStore.GetItemsAsync(true));
         }
-        async void OnRegisterClicked()
+        async void OnForgotPasswordTapped()
         {
             await Navigation.PushModalAsync(new ForgotPasswordPage());
         }

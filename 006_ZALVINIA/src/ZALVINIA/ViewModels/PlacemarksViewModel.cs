@@ -167,14 +167,13 @@ namespace ZALVINIA.ViewModels
 
             });
             // Search results are used only after building and department labels are dropped; if
-            // nothing else is left, list[0] throws.
+            // nothing else is left, the list is shown without a nearest placemark.
             MessagingCenter.Subscribe<List<PlacemarkSearchResult>>(this, "LocalSearchResults", async (List<PlacemarkSearchResult> list) =>
             {
+                //filter out dept and building location marker
+                list = list.Where(x => x.Placemark.PlacemarkTypeNoSpace != "label_building" && x.Placemark.PlacemarkTypeNoSpace != "label_department").ToList();
                 if (list.Count > 0)
                 {
-                    //filter out dept and building location marker
-                    list = list.Where(x => x.Placemark.PlacemarkTypeNoSpace != "label_building" && x.Placemark.PlacemarkTypeNoSpace != "label_department").ToList();
-
                     //set distance for location closest to loc button
                     var closeLoc = list[0].Placemark;
                     closeLoc.ObjectType = list[0].Distance + " " + Resx.AppResources.Metres + ";";

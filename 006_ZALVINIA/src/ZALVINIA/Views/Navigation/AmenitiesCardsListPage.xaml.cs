@@ -46,13 +46,14 @@ namespace ZALVINIA.Views.Navigation
 
         async void OnItemTapped(object sender, ItemTappedEventArgs e)
         {
+            // A tap that arrives while a previous navigation is still in progress is ignored,
+            // so the same page is not pushed twice; it returns before the finally block, which
+            // would clear the busy flag.
+            if (amenitiesVM.IsBusy)
+                return;
+
             try
             {
-                // A tap that arrives while a previous navigation is still in progress is ignored,
-                // so the same page is not pushed twice.
-                if (amenitiesVM.IsBusy)
-                    return;
-
 		        // Offline taps show the notice and return before the busy flag is set, so nothing
 		        // needs undoing.
 		        if (Connectivity.NetworkAccess != NetworkAccess.Internet)

@@ -188,6 +188,18 @@ namespace ZALVINIA.Tests
                 await Tap(detail.FindByName<Label>("DirectionsLabel"));
                 await Tap(detail.FindByName<Label>("LocationLabel"));
                 Assert.Equal(new[] { "DetailPage to Room 101", "DetailPage to show Room 101" }, platform.Sent);
+
+                // Taps while a push is still under way push nothing, and leave the flag to that push.
+                await OnMain(() => Nav(run).PopAsync());
+                await OnMain(() => Nav(run).PopAsync());
+                var amenities = Assert.IsType<AmenitiesCardsListPage>(Nav(run).CurrentPage);
+                ((AmenitiesViewModel)amenities.BindingContext).IsBusy = true;
+                var types = amenities.FindByName<ListView>("AmenitiesListView");
+                var rooms = ((IEnumerable<SimpleList>)types.ItemsSource).First(t => t.Name == "Conference Room");
+                await TapRow(types, rooms);
+                await TapRow(types, rooms);
+                run.Settle();
+                Assert.Same(amenities, Nav(run).CurrentPage);
             }
         }
 
@@ -206,6 +218,17 @@ namespace ZALVINIA.Tests
                 Assert.Equal("type: conference_room", platform.Sent.Last());
                 // The walking time is in whole seconds.
                 Assert.Equal(("10 " + AppResources.Metres + ";", "90 " + AppResources.WalkingDistance), (room.ObjectType, room.Custom1));
+
+                // Only a building's label found near the user: the nearest comes from the user's location, and nothing throws.
+                var errors = Xamarin.Forms.Platform.Android.Headless.Errors.Count;
+                platform.Found = new List<PlacemarkSearchResult> { new PlacemarkSearchResult { Placemark = new SinglePlacemark { Id = "b1", Name = "Hall", PlacemarkTypeNoSpace = "label_building" }, Distance = 5 } };
+                await OnMain(() => Nav(run).PopAsync());
+                list = await AmenityList(run, "Conference Room");
+                await run.Until(() => platform.Sent.Count == 2);
+                await Task.Delay(500);
+                run.Settle();
+                Assert.Equal(AppResources.Nearest + ": Room 101; Venue - Level 1: Hall A, Room 101", Shown(list));
+                Assert.Equal(errors, Xamarin.Forms.Platform.Android.Headless.Errors.Count);
             }
         }
 
@@ -484,7 +507,8 @@ namespace ZALVINIA.Tests
                 Assert.Equal(("Venue Level 1", "m1", "Battery replaced"), (cart.MapName, cart.MapRef, Assert.Single(cart.ServiceHistory).Description));
 
                 tags[0].TagDBInfo.Serviced = ServiceState.Serviced;
-                await tags[0].UpdateTagDBInfo("Lamp replaced", "sam@example.com");
+                // The saved record comes back.
+                Assert.Equal(ServiceState.Serviced, (await tags[0].UpdateTagDBInfo("Lamp replaced", "sam@example.com")).Serviced);
                 await run.Until(() => (string)run.Server.Rows("TagInfo").Single()["Serviced"] == "Serviced");
                 var history = run.Server.Rows("ServiceHistory").Single(h => (string)h["Description"] == "Lamp replaced");
                 Assert.Equal(("AA:BB:CC:00:00:01", "sam@example.com"), ((string)history["MAC"], (string)history["ServicedBy"]));

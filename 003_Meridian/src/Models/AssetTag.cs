@@ -114,8 +114,8 @@ namespace Meridian.Models
 
         /// <summary>
         /// Saves TagDBInfo, appends a history entry when the tag is marked serviced, then updates
-        /// or inserts the matching local record by Name and syncs. Every path returns null, and any
-        /// exception is swallowed, so callers get no signal of success or failure.
+        /// or inserts the matching local record by Name and syncs. Returns the record saved, or null
+        /// when any step throws.
         /// </summary>
         public async Task<TagInfo> UpdateTagDBInfo(string assetHistoryDescription, string userName)
         {
@@ -190,7 +190,7 @@ namespace Meridian.Models
                     updatedItem.MAC = this.TagDBInfo.MAC;
                     await tagInfoTable.UpdateAsync(updatedItem);
                     await azureService.SyncTagInfoItems();
-                    return null;
+                    return updatedItem;
                 }
                 else
                 {
@@ -198,7 +198,7 @@ namespace Meridian.Models
                     // changes pushed.
                     await tagInfoTable.InsertAsync(this.TagDBInfo);
                     await azureService.MobileService.SyncContext.PushAsync();
-                    return null;
+                    return this.TagDBInfo;
                 }
             }
             catch (Exception)

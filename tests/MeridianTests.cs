@@ -20,7 +20,7 @@ namespace ZALVINIA.Tests
           ""PublicTables"": [""TagInfo"", ""ServiceHistory""],
           ""Tables"": { ""TagInfo"": [], ""ServiceHistory"": [] },
           ""Meridian"": { ""PageSize"": 2, ""Locations"": { ""APP1"": { ""Token"": ""app-token"", ""Placemarks"": [
-            { ""id"": ""p1"", ""name"": ""Hall A"", ""x"": ""10"", ""y"": ""20"", ""map"": ""m1"", ""type"": ""conference_room"", ""type_name"": ""Conference Room"" },
+            { ""id"": ""p1"", ""name"": ""Hall A"", ""x"": ""10"", ""y"": ""20"", ""map"": ""m1"", ""type"": ""conference_room"", ""type_name"": ""Conference Room"", ""image_url"": ""http://img.example/p1.png"" },
             { ""id"": ""p2"", ""name"": ""Cafe"", ""x"": ""30"", ""y"": ""40"", ""map"": ""m1"", ""type"": ""cafe"", ""type_name"": ""Cafe"" },
             { ""id"": ""p3"", ""name"": ""Hall B"", ""x"": ""50"", ""y"": ""60"", ""map"": ""m2"", ""type"": ""conference_room"", ""type_name"": ""Conference Room"" } ] } } }
         }";
@@ -45,6 +45,8 @@ namespace ZALVINIA.Tests
                 Assert.Equal(new[] { "Cafe", "Hall A", "Hall B" }, all.Select(p => p.Name));
                 var rooms = await Maps(server, "app-token").GetPlacemarkAsync("conference_room");
                 Assert.Equal(new[] { "p1", "p3" }, rooms.Select(p => p.Id));
+                // A room type's list carries its image links over https, and "" for none.
+                Assert.Equal(new[] { "https://img.example/p1.png", "" }, rooms.Select(p => p.Image));
             }
         }
 

@@ -224,13 +224,13 @@ namespace Meridian.Service
                             // cache too, so it sorts and displays by type.
                             if (placemark.Name == "")
                             {
-                                ConfigurePlaceMark_Image(placemark.Image);
+                                placemark.Image = ConfigurePlaceMark_Image(placemark.Image);
                                 placemark.Name = placemark.RoomType;
                                 filteredList.Add(placemark);
                             }
                             else
                             {
-                                ConfigurePlaceMark_Image(placemark.Image);
+                                placemark.Image = ConfigurePlaceMark_Image(placemark.Image);
                                 filteredList.Add(placemark);
                             }
                         }
@@ -238,13 +238,13 @@ namespace Meridian.Service
                         {
                             if (placemark.Name == "")
                             {
-                                ConfigurePlaceMark_Image(placemark.Image);
+                                placemark.Image = ConfigurePlaceMark_Image(placemark.Image);
                                 placemark.Name = placemark.RoomType;
                                 filteredList.Add(placemark);
                             }
                             else
                             {
-                                ConfigurePlaceMark_Image(placemark.Image);
+                                placemark.Image = ConfigurePlaceMark_Image(placemark.Image);
                                 filteredList.Add(placemark);
                             }
                         }
@@ -252,13 +252,13 @@ namespace Meridian.Service
                         {
                             if (placemark.Name == "")
                             {
-                                ConfigurePlaceMark_Image(placemark.Image);
+                                placemark.Image = ConfigurePlaceMark_Image(placemark.Image);
                                 placemark.Name = placemark.RoomType;
                                 filteredList.Add(placemark);
                             }
                             else
                             {
-                                ConfigurePlaceMark_Image(placemark.Image);
+                                placemark.Image = ConfigurePlaceMark_Image(placemark.Image);
                                 filteredList.Add(placemark);
                             }
                         }
@@ -275,9 +275,9 @@ namespace Meridian.Service
         }
 
         /// <summary>
-        /// Only the local parameter is reassigned, so placemark.Image is left unchanged.
+        /// Returns the image link with http:// made https://, or "" for none.
         /// </summary>
-        private void ConfigurePlaceMark_Image(String imagePlacemark)
+        private String ConfigurePlaceMark_Image(String imagePlacemark)
         {
             if (imagePlacemark != null)
             {
@@ -287,6 +287,7 @@ namespace Meridian.Service
             {
                 imagePlacemark = "";
             }
+            return imagePlacemark;
         }
 
         public async Task<List<SingleMap>> RefreshMapsAsync(string MeridianProject)

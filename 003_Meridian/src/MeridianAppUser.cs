@@ -95,13 +95,12 @@ namespace Meridian
 
                 case LocationFailureEnum.UserLoadFailed:
                     // The account is created only if the latest LoadSharingAccount call allowed
-                    // it.
+                    // it. With no password given, the platform manager generates one.
                     if (CreateMissingAccount)
                     {
                         locationSharingManager.CreateUser(new LocationSharingUser()
                         {
-                            FullName = UserName,
-                            Password = "LocationSharingPassword"
+                            FullName = UserName
                         });
                     }
 
@@ -157,7 +156,7 @@ namespace Meridian
 
             locationSharingManager.UserLoaded -= LocationSharingManagerOnUserLoaded;
             // After a successful load, later load and failure events from the manager no longer
-            // reach this object.
+            // reach this object, unless a pending invite is accepted below.
             locationSharingManager.Failed -= LocationSharingManagerOnFailed;
 
             // The pending invite is cleared before AcceptInvite, so it is consumed only once.
@@ -166,8 +165,10 @@ namespace Meridian
                 var invite = MeridianGlobals.InviteToAccept;
                 MeridianGlobals.InviteToAccept = null;
 
-                // Subscribed just before accepting, so the confirmation alert can be shown.
+                // Subscribed just before accepting, so the confirmation alert, or the failure
+                // alert if the accept fails, can be shown.
                 locationSharingManager.InviteAccepted += LocationSharingManagerOnInviteAccepted;
+                locationSharingManager.Failed += LocationSharingManagerOnFailed;
                 locationSharingManager.AcceptInvite(invite);
                 return;
             }

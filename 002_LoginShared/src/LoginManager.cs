@@ -205,8 +205,8 @@ namespace LoginShared
 
         public async Task<bool> Login(string username, string password)
         {
-            // Replaces an empty or null AnyLoginHandlers with the mock client, so the
-            // AnyLoginHandlers branch always has a handler.
+            // In debug builds, replaces an empty or null AnyLoginHandlers with the mock client, so
+            // the AnyLoginHandlers branch always has a handler.
             GetLoginHandlers(username);
             UnregisterHandlers();
             RegisterHandlers(LoginHandlers, AnyLoginHandlers);
@@ -337,6 +337,7 @@ namespace LoginShared
 
         private void GetLoginHandlers(string username)
         {
+#if DEBUG
             if (AnyLoginHandlers == null || AnyLoginHandlers.Any() == false)
             {
                 // intercept and load dummy authentication provider for simulation use
@@ -345,6 +346,7 @@ namespace LoginShared
                         new MockLoginClient("mockadmin", "admin")
                     };
             }
+#endif
         }
 
         public async Task<bool> LoadCachedCredentials(string userName)
@@ -405,7 +407,7 @@ namespace LoginShared
             }
             else
             {
-                // Unreachable after GetLoginHandlers, which always fills AnyLoginHandlers.
+                // Reached only in release builds with neither list given: no mock client is added.
                 LoginResult result = new LoginResult()
                 {
                     Result = false,

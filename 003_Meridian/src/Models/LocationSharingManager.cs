@@ -20,6 +20,7 @@ namespace Meridian.Models
         private bool loadingInvites;
         private bool loadingInvitesForSend;
         private bool creatingInviteForSend;
+        private bool createIfNoneForSend;
 
         private LocationSharingManager()
         {
@@ -125,8 +126,9 @@ namespace Meridian.Models
                                                         ShareInvites = list;
                                                         // This continues a send that GetCurrentLoadedInvite
                                                         // started. With no invite on the server that has a
-                                                        // share URL it creates one, and the ShareInvite
-                                                        // handler resumes the send.
+                                                        // share URL it creates one if the send allowed it,
+                                                        // and the ShareInvite handler resumes the send;
+                                                        // if not, Failed reports that none was found.
                                                         // Otherwise SendInvite runs again against the list
                                                         // just stored.
                                                         if (loadingInvitesForSend)
@@ -134,8 +136,15 @@ namespace Meridian.Models
                                                             loadingInvitesForSend = false;
                                                             if(!ShareInvites.Any(x => x.ShareUrl != null))
                                                             {
-                                                                creatingInviteForSend = true;
-                                                                CreateInvite(LocationSharingAccount.FullName);
+                                                                if (createIfNoneForSend)
+                                                                {
+                                                                    creatingInviteForSend = true;
+                                                                    CreateInvite(LocationSharingAccount.FullName);
+                                                                }
+                                                                else
+                                                                {
+                                                                    Failed?.Invoke(this, new FailureEventHandlerArgs(LocationFailureEnum.InviteLoadFailed, "No Invites Found"));
+                                                                }
                                                             }
                                                             else
                                                             {
@@ -423,6 +432,8 @@ namespace Meridian.Models
                     InviteMessage = "I would like to share my location with you.",
                 };
             }
+            // Kept for the invite-list handler, which finishes a send whose invites had to load.
+            createIfNoneForSend = createIfNone;
             sendSharingInvite.ShareInvite = GetCurrentLoadedInvite();
             
             // While a load for sending is pending, nothing is raised here. The invite-list handler

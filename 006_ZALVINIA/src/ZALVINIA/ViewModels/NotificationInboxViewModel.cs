@@ -250,8 +250,8 @@ namespace ZALVINIA.ViewModels
         }
 
         /// <summary>
-        /// Moves notifications queued in the file into the store. The file is deleted only once
-        /// every entry has been inserted; otherwise it is kept on disk.
+        /// Moves notifications queued in the file into the store. The file is deleted once every
+        /// entry has been inserted; otherwise it keeps only the entries not yet inserted.
         /// </summary>
         protected async Task WriteSavedNotificationToDbFromFileAsync()
         {
@@ -281,9 +281,8 @@ namespace ZALVINIA.ViewModels
                     }
                     else
                     {
-                        // Entries that failed get one more insert attempt, but the file is not
-                        // rewritten or deleted afterwards, so the same entries are read again on
-                        // the next call.
+                        // Entries that failed get one more insert attempt; the file is then
+                        // rewritten with those still not inserted, for the next call.
                         foreach (var obj in newNotificationObjList.ToList())
                         {
                             Console.WriteLine("console write from file attempt:");
@@ -293,6 +292,7 @@ namespace ZALVINIA.ViewModels
                                 newNotificationObjList.Remove(obj);
                             }
                         }
+                        await fileService.SaveTextAsync(fileName, JsonConvert.SerializeObject(newNotificationObjList));
                     }
                 }
             }

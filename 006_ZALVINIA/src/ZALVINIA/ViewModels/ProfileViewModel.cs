@@ -283,8 +283,8 @@ namespace ZALVINIA.ViewModels
                 IsSpeaker = false;
         }
         /// <summary>
-        /// Save failures are only written to the console; the caller is not told and the local
-        /// changes remain in place.
+        /// A save that throws is written to the console and the user is told; the local changes
+        /// remain in place.
         /// </summary>
         public async Task UpdateSpeakerProfile(Speaker item)
         {
@@ -300,6 +300,7 @@ namespace ZALVINIA.ViewModels
             catch (Exception e)
             {
                 Console.WriteLine(e.Message);
+                await UserDialogs.Instance.AlertAsync("Your profile could not be updated. Please try again.", "Error", "Ok");
             }
             finally
             {

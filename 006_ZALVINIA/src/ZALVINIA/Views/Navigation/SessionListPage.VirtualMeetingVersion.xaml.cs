@@ -336,12 +336,12 @@ namespace ZALVINIA.Views.Navigation
         {
             // Both strings have to parse as System.Version, otherwise the constructor throws
             // inside an async void method. The schedule is only fetched when the major versions
-            // match and the server's minor version is the same or higher than the app's; anything
+            // match and the app's minor version is the same or higher than the server's; anything
             // else shows an update alert.
             var version = new Version(App.MeetingData.Settings.AppVersion);
             var currentVersion = new Version(VersionTracking.CurrentVersion);
 
-            if (version.Major == currentVersion.Major && version.Minor >= currentVersion.Minor)
+            if (version.Major == currentVersion.Major && currentVersion.Minor >= version.Minor)
             {
                 var result = await WebService.Instance.GetSchedule(App.MeetingData.Schedule.ScheduleTag);
 

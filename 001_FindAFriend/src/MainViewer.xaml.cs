@@ -5,7 +5,6 @@ using Xamarin.Forms.Xaml;
 
 namespace FindAFriend
 {
-    [XamlCompilation (XamlCompilationOptions.Compile)]
     public partial class TabControlCustomResources : ResourceDictionary
     {
     }

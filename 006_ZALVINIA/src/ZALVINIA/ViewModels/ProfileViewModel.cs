@@ -300,7 +300,7 @@ namespace ZALVINIA.ViewModels
             catch (Exception e)
             {
                 Console.WriteLine(e.Message);
-                await UserDialogs.Instance.AlertAsync("Your profile could not be updated. Please try again.", "Error", "Ok");
+                await UserDialogs.Instance.AlertAsync("Your profile could not be updated. Please try again.", Resx.AppResources.Error, Resx.AppResources.Ok);
             }
             finally
             {
